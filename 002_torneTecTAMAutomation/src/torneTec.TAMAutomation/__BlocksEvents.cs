@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace torneTec.TAMAutomation
+{
+    [ComVisible(false)]
+    public delegate void _IADBlocksEvents_OnAddEventHandler([MarshalAs(UnmanagedType.IDispatch)] object piDisp, int iPos);
+
+    [ComVisible(false)]
+    public delegate void _IADBlocksEvents_OnRemoveEventHandler([MarshalAs(UnmanagedType.IDispatch)] object piDisp);
+}
