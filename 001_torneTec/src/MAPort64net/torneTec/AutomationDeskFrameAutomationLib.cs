@@ -330,9 +330,31 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                 (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, false);
         }
 
+        ~_ApplicationEvents_EventProvider()
+        {
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int aSinkHelpersSize = m_aEventSinkHelpers.Count;
+                    int aSinkzaehler = 0;
+                    for (; aSinkzaehler < aSinkHelpersSize; aSinkzaehler++)
+                    {
+                        _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkzaehler];
+                        m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
+                    }
+                    m_aEventSinkHelpers.Clear();
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -344,6 +366,12 @@ namespace torneTec.AutomationDeskFrameAutomationLib
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
     public partial class ApplicationClass : _Application3, Application, _ApplicationEvents_Event, _Application {
+
+        public virtual extern event _ApplicationEvents_StartedEventHandler Started;
+        public virtual extern event _ApplicationEvents_QuittingEventHandler Quitting;
+        public virtual extern event _ApplicationEvents_ClosingMultipleDocumentsEventHandler ClosingMultipleDocuments;
+        public virtual extern event _ApplicationEvents_ClosedMultipleDocumentsEventHandler ClosedMultipleDocuments;
+        public virtual extern event _ApplicationEvents_WindowPosChangedEventHandler WindowPosChanged;
 
         [DispId(5)]
         public virtual extern Windows Windows
@@ -503,4 +531,99 @@ namespace torneTec.AutomationDeskFrameAutomationLib
 
     [ComVisible(false)]
     public delegate void _ApplicationEvents_WindowPosChangedEventHandler([In] int lWnd);
+
+    [Guid("90681BED-20AE-497C-B970-3F31D700DF2A")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    [ComImport()]
+    public interface _ApplicationEvents
+    {
+        [DispId(1)]
+        void Started();
+        [DispId(2)]
+        void Quitting();
+        [DispId(3)]
+        void ClosingMultipleDocuments();
+        [DispId(4)]
+        void ClosedMultipleDocuments();
+        [DispId(5)]
+        void WindowPosChanged([In] int lWnd);
+    }
+
+    [ComEventInterface(typeof(_ApplicationEvents), typeof(_ApplicationEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _ApplicationEvents_Event
+    {
+        event _ApplicationEvents_StartedEventHandler Started;
+        event _ApplicationEvents_QuittingEventHandler Quitting;
+        event _ApplicationEvents_ClosingMultipleDocumentsEventHandler ClosingMultipleDocuments;
+        event _ApplicationEvents_ClosedMultipleDocumentsEventHandler ClosedMultipleDocuments;
+        event _ApplicationEvents_WindowPosChangedEventHandler WindowPosChanged;
+    }
+
+    [Guid("7B533188-4D4A-4A9F-B3FE-60B10947AB03")]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+    [ComImport()]
+    public interface _Application
+    {
+        [DispId(0)]
+        Components Components { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(2)]
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(3)]
+        string Version { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(4)]
+        int Visible { get; [param: In] set; }
+        [DispId(5)]
+        Windows Windows { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(6)]
+        string FullName { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(7)]
+        string Path { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(8)]
+        void Quit([In, Optional, MarshalAs(UnmanagedType.Struct)] object SaveChanges);
+        [DispId(9)]
+        MainWindow MainWindow { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
+
+    [Guid("4519675E-7285-4579-941D-BB8B7464068B")]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+    [ComImport()]
+    public interface _Application3
+    {
+        [DispId(0)]
+        Components Components { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(2)]
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(3)]
+        string Version { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(4)]
+        int Visible { get; [param: In] set; }
+        [DispId(5)]
+        Windows Windows { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(6)]
+        string FullName { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(7)]
+        string Path { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(8)]
+        void Quit([In, Optional, MarshalAs(UnmanagedType.Struct)] object SaveChanges);
+        [DispId(9)]
+        MainWindow MainWindow { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(10)]
+        ApplicationVariables ApplicationVariables { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(11)]
+        XDeskSettings Settings { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(12)]
+        _ProgressWindow ProgressWindow { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(13)]
+        string Language { [return: MarshalAs(UnmanagedType.BStr)] get; }
+    }
+
+    [Guid("4519675E-7285-4579-941D-BB8B7464068B")]
+    [CoClass(typeof(ApplicationClass))]
+    [ComImport()]
+    public interface Application : _Application3, _ApplicationEvents_Event
+    {
+    }
 }
