@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using torneTec.AutomationDeskFrameAutomationLib;
+using Xunit;
+
+namespace Interop.Tests
+{
+    public class ApplicationEventsTests
+    {
+        // As the runtime does for a COM object: the provider named by the event interface's ComEventInterface attribute.
+        static _ApplicationEvents_Event Provider(ConnectionPointContainer container)
+        {
+            Type provider = typeof(_ApplicationEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
+            return (_ApplicationEvents_Event)Activator.CreateInstance(provider, container);
+        }
+
+        [Fact]
+        public void HandlersAreAdvisedReachedWithTheirArgumentsAndUnadvised()
+        {
+            var container = new ConnectionPointContainer();
+            ConnectionPoint point = container.For<_ApplicationEvents>();
+            _ApplicationEvents_Event events = Provider(container);
+            var seen = new List<string>();
+            _ApplicationEvents_WindowPosChangedEventHandler first = lWnd => seen.Add("first " + lWnd);
+            events.WindowPosChanged += first;
+            events.WindowPosChanged += lWnd => seen.Add("second " + lWnd);
+            events.Started += () => seen.Add("started");
+            Assert.Equal(3, point.Sinks.Count);
+
+            point.Fire<_ApplicationEvents>(sink => sink.WindowPosChanged(42));
+            point.Fire<_ApplicationEvents>(sink => sink.Started());
+            events.WindowPosChanged -= first;
+            Assert.Equal(2, point.Sinks.Count);
+            point.Fire<_ApplicationEvents>(sink => sink.WindowPosChanged(7));
+
+            Assert.Equal(new[] { "first 42", "second 42", "started", "second 7" }, seen);
+        }
+
+        [Fact]
+        public void DisposeUnadvisesAllSinks()
+        {
+            var container = new ConnectionPointContainer();
+            ConnectionPoint point = container.For<_ApplicationEvents>();
+            _ApplicationEvents_Event events = Provider(container);
+            events.Quitting += () => { };
+            events.ClosedMultipleDocuments += () => { };
+            Assert.Equal(2, point.Sinks.Count);
+
+            ((IDisposable)events).Dispose();
+
+            Assert.Empty(point.Sinks);
+        }
+    }
+}
