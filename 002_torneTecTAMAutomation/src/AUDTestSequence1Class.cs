@@ -34,6 +34,10 @@ namespace torneTec.TAMAutomation {
     Guid("C3F7D9FB-73F3-4E53-BBDC-17D70EE1A1F0")
     ]
     public class AUDTestSequence1Class : IADTestSequence1, AUDTestSequence1, _IADExecutionFolderEvents_Event, IADTestSequence, _IADElementEvents_Event {
+            public virtual extern event _IADExecutionFolderEvents_OnExecutionStartedEventHandler OnExecutionStarted;
+            public virtual extern event _IADExecutionFolderEvents_OnExecutionFinishedEventHandler OnExecutionFinished;
+            public virtual extern event _IADExecutionFolderEvents_OnExecutionProgressEventHandler OnExecutionProgress;
+            public virtual extern event _IADElementEvents_OnModifiedEventHandler OnModified;
             
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]

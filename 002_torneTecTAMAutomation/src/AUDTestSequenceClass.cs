@@ -34,6 +34,10 @@ namespace torneTec.TAMAutomation {
     TypeLibType(TypeLibTypeFlags.FCanCreate)
     ]
     public class AUDTestSequenceClass : IADTestSequence, AUDTestSequence, _IADExecutionFolderEvents_Event, _IADElementEvents_Event {
+            public virtual extern event _IADExecutionFolderEvents_OnExecutionStartedEventHandler OnExecutionStarted;
+            public virtual extern event _IADExecutionFolderEvents_OnExecutionFinishedEventHandler OnExecutionFinished;
+            public virtual extern event _IADExecutionFolderEvents_OnExecutionProgressEventHandler OnExecutionProgress;
+            public virtual extern event _IADElementEvents_OnModifiedEventHandler OnModified;
             
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]

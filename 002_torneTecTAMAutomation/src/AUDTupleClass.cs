@@ -22,6 +22,8 @@ namespace torneTec.TAMAutomation {
     TypeLibType(TypeLibTypeFlags.FCanCreate)
     ]
     public class AUDTupleClass : IADTuple, AUDTuple, _IADTupleEvents_Event, _IADElementEvents_Event {
+            public virtual extern event _IADTupleEvents_OnValueChangedEventHandler OnValueChanged;
+            public virtual extern event _IADElementEvents_OnModifiedEventHandler OnModified;
             
             /// <summary xml:lang="en">
             /// <para>Creates a <b>Value</b> sub-element.</para></summary>

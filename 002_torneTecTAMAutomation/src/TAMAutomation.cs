@@ -101,7 +101,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -331,7 +331,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -435,7 +435,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -476,7 +476,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -517,7 +517,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }

@@ -646,7 +646,7 @@ namespace torneTec.TAMAutomation
 
 		public void Dispose()
 		{
-			this.Finalize();
+			GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -754,7 +754,7 @@ namespace torneTec.TAMAutomation
 
 		public void Dispose()
 		{
-			this.Finalize();
+			GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -929,7 +929,7 @@ namespace torneTec.TAMAutomation
 
 		public void Dispose()
 		{
-			this.Finalize();
+			GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

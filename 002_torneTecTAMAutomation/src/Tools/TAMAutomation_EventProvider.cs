@@ -136,7 +136,7 @@ namespace torneTec.TAMAutomation
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -346,7 +346,7 @@ namespace torneTec.TAMAutomation
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -400,7 +400,7 @@ namespace torneTec.TAMAutomation
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -610,7 +610,7 @@ namespace torneTec.TAMAutomation
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -664,7 +664,7 @@ namespace torneTec.TAMAutomation
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -797,7 +797,7 @@ namespace torneTec.TAMAutomation
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -930,7 +930,7 @@ namespace torneTec.TAMAutomation
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -984,7 +984,7 @@ namespace torneTec.TAMAutomation
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             global::System.GC.SuppressFinalize(this);
         }
     }

@@ -10,6 +10,8 @@ namespace torneTec.TAMAutomation {
         "TAMAutomation._IADElementEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AUDMC3ProjectClass : IADMC3Project, AUDMC3Project, _IADRemoteCalibrationCOMEvents_Event, _IADElementEvents_Event {
+        public virtual extern event _IADRemoteCalibrationCOMEvents_OnValueChangedEventHandler OnValueChanged;
+        public virtual extern event _IADElementEvents_OnModifiedEventHandler OnModified;
         
         [DispId(11004)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -27,6 +29,8 @@ namespace torneTec.TAMAutomation {
         "TAMAutomation._IADElementEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AUDMC3SystemClass : IADMC3System, AUDMC3System, _IADRemoteCalibrationCOMEvents_Event, _IADElementEvents_Event {
+        public virtual extern event _IADRemoteCalibrationCOMEvents_OnValueChangedEventHandler OnValueChanged;
+        public virtual extern event _IADElementEvents_OnModifiedEventHandler OnModified;
         
         [DispId(10905)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -44,6 +48,8 @@ namespace torneTec.TAMAutomation {
         "ElementEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AUDMatlabClass : IADMatlab, AUDMatlab, _IADMatlabEvents_Event, _IADElementEvents_Event {
+        public virtual extern event _IADMatlabEvents_OnValueChangedEventHandler OnValueChanged;
+        public virtual extern event _IADElementEvents_OnModifiedEventHandler OnModified;
         
         [DispId(15000)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -60,6 +66,9 @@ namespace torneTec.TAMAutomation {
     [ComSourceInterfaces("torneTec.TAMAutomation._IADExecutionFolderEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AUDProject1Class : IADProject1, AUDProject1, _IADExecutionFolderEvents_Event, IADProject {
+        public virtual extern event _IADExecutionFolderEvents_OnExecutionStartedEventHandler OnExecutionStarted;
+        public virtual extern event _IADExecutionFolderEvents_OnExecutionFinishedEventHandler OnExecutionFinished;
+        public virtual extern event _IADExecutionFolderEvents_OnExecutionProgressEventHandler OnExecutionProgress;
 
         [DispId(2600)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -121,6 +130,9 @@ namespace torneTec.TAMAutomation {
     [ComSourceInterfaces("torneTec.TAMAutomation._IADExecutionFolderEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AUDProjectClass : IADProject, AUDProject, _IADExecutionFolderEvents_Event {
+        public virtual extern event _IADExecutionFolderEvents_OnExecutionStartedEventHandler OnExecutionStarted;
+        public virtual extern event _IADExecutionFolderEvents_OnExecutionFinishedEventHandler OnExecutionFinished;
+        public virtual extern event _IADExecutionFolderEvents_OnExecutionProgressEventHandler OnExecutionProgress;
 
         [DispId(2600)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -154,6 +166,17 @@ namespace torneTec.TAMAutomation {
     [ComSourceInterfaces("torneTec.TAMAutomation._IADApplicationEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AUDProjects1Class : IADProjects1, AUDProjects1, _IADApplicationEvents_Event, IADProjects {
+        public virtual extern event _IADApplicationEvents_OnErrorEventHandler OnError;
+        public virtual extern event _IADApplicationEvents_OnWriteEventHandler OnWrite;
+        public virtual extern event _IADApplicationEvents_OnProjectCreatedEventHandler OnProjectCreated;
+        public virtual extern event _IADApplicationEvents_OnProjectOpenedEventHandler OnProjectOpened;
+        public virtual extern event _IADApplicationEvents_OnProjectActivateEventHandler OnProjectActivate;
+        public virtual extern event _IADApplicationEvents_OnProjectCreateEventHandler OnProjectCreate;
+        public virtual extern event _IADApplicationEvents_OnProjectOpenEventHandler OnProjectOpen;
+        public virtual extern event _IADApplicationEvents_OnProjectSaveEventHandler OnProjectSave;
+        public virtual extern event _IADApplicationEvents_OnProjectSavedEventHandler OnProjectSaved;
+        public virtual extern event _IADApplicationEvents_OnProjectCloseEventHandler OnProjectClose;
+        public virtual extern event _IADApplicationEvents_OnProjectClosedEventHandler OnProjectClosed;
         
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler))]

@@ -16,6 +16,18 @@ namespace torneTec.TAMAutomation
 	]
 	public class AUDProjects2Class : IADProjects2,AUDProjects2,_IADApplicationEvents_Event,IADProjects,IADProjects1
 	{
+		public virtual extern event _IADApplicationEvents_OnErrorEventHandler OnError;
+		public virtual extern event _IADApplicationEvents_OnWriteEventHandler OnWrite;
+		public virtual extern event _IADApplicationEvents_OnProjectCreatedEventHandler OnProjectCreated;
+		public virtual extern event _IADApplicationEvents_OnProjectOpenedEventHandler OnProjectOpened;
+		public virtual extern event _IADApplicationEvents_OnProjectActivateEventHandler OnProjectActivate;
+		public virtual extern event _IADApplicationEvents_OnProjectCreateEventHandler OnProjectCreate;
+		public virtual extern event _IADApplicationEvents_OnProjectOpenEventHandler OnProjectOpen;
+		public virtual extern event _IADApplicationEvents_OnProjectSaveEventHandler OnProjectSave;
+		public virtual extern event _IADApplicationEvents_OnProjectSavedEventHandler OnProjectSaved;
+		public virtual extern event _IADApplicationEvents_OnProjectCloseEventHandler OnProjectClose;
+		public virtual extern event _IADApplicationEvents_OnProjectClosedEventHandler OnProjectClosed;
+
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		public virtual extern IEnumerator GetEnumerator();
@@ -123,6 +135,18 @@ namespace torneTec.TAMAutomation
 	]
 	public class AUDProjectsClass : IADProjects,AUDProjects,_IADApplicationEvents_Event
 	{
+		public virtual extern event _IADApplicationEvents_OnErrorEventHandler OnError;
+		public virtual extern event _IADApplicationEvents_OnWriteEventHandler OnWrite;
+		public virtual extern event _IADApplicationEvents_OnProjectCreatedEventHandler OnProjectCreated;
+		public virtual extern event _IADApplicationEvents_OnProjectOpenedEventHandler OnProjectOpened;
+		public virtual extern event _IADApplicationEvents_OnProjectActivateEventHandler OnProjectActivate;
+		public virtual extern event _IADApplicationEvents_OnProjectCreateEventHandler OnProjectCreate;
+		public virtual extern event _IADApplicationEvents_OnProjectOpenEventHandler OnProjectOpen;
+		public virtual extern event _IADApplicationEvents_OnProjectSaveEventHandler OnProjectSave;
+		public virtual extern event _IADApplicationEvents_OnProjectSavedEventHandler OnProjectSaved;
+		public virtual extern event _IADApplicationEvents_OnProjectCloseEventHandler OnProjectClose;
+		public virtual extern event _IADApplicationEvents_OnProjectClosedEventHandler OnProjectClosed;
+
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		public virtual extern IEnumerator GetEnumerator();
@@ -196,6 +220,9 @@ namespace torneTec.TAMAutomation
 	]
 	public class AUDReportsClass : IADReports,AUDReports,_IADReportsEvents_Event
 	{
+		public virtual extern event _IADReportsEvents_OnAddEventHandler OnAdd;
+		public virtual extern event _IADReportsEvents_OnRemoveEventHandler OnRemove;
+
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		public virtual extern IEnumerator GetEnumerator();
@@ -225,6 +252,9 @@ namespace torneTec.TAMAutomation
 	]
 	public class AUDResultsClass : IADResults,AUDResults,_IADResultsEvents_Event
 	{
+		public virtual extern event _IADResultsEvents_OnAddEventHandler OnAdd;
+		public virtual extern event _IADResultsEvents_OnRemoveEventHandler OnRemove;
+
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		public virtual extern IEnumerator GetEnumerator();
@@ -249,6 +279,10 @@ namespace torneTec.TAMAutomation
 	]
 	public class AUDSequence1Class : IADSequence1,AUDSequence1,_IADExecutionFolderEvents_Event,IADSequence
 	{
+		public virtual extern event _IADExecutionFolderEvents_OnExecutionStartedEventHandler OnExecutionStarted;
+		public virtual extern event _IADExecutionFolderEvents_OnExecutionFinishedEventHandler OnExecutionFinished;
+		public virtual extern event _IADExecutionFolderEvents_OnExecutionProgressEventHandler OnExecutionProgress;
+
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(2600)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern AUDResult Execute([In, Optional, MarshalAs(UnmanagedType.BStr)] string ExecutionName, [In, Optional, MarshalAs(UnmanagedType.BStr)] string Description);
@@ -283,6 +317,10 @@ namespace torneTec.TAMAutomation
 	]
 	public class AUDSequenceClass : IADSequence,AUDSequence,_IADExecutionFolderEvents_Event
 	{
+		public virtual extern event _IADExecutionFolderEvents_OnExecutionStartedEventHandler OnExecutionStarted;
+		public virtual extern event _IADExecutionFolderEvents_OnExecutionFinishedEventHandler OnExecutionFinished;
+		public virtual extern event _IADExecutionFolderEvents_OnExecutionProgressEventHandler OnExecutionProgress;
+
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(2600)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern AUDResult Execute([In, Optional, MarshalAs(UnmanagedType.BStr)] string ExecutionName, [In, Optional, MarshalAs(UnmanagedType.BStr)] string Description);
@@ -303,6 +341,9 @@ namespace torneTec.TAMAutomation
 	]
 	public class AUDSignalClass : IADSignal,AUDSignal,_IADSignalEvents_Event,_IADElementEvents_Event
 	{
+		public virtual extern event _IADSignalEvents_OnValueChangedEventHandler OnValueChanged;
+		public virtual extern event _IADElementEvents_OnModifiedEventHandler OnModified;
+
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(15602)]
 		public virtual extern void SetValue([In, MarshalAs(UnmanagedType.Struct)] object xValues, [In, MarshalAs(UnmanagedType.Struct)] object FcnValues);
 	}

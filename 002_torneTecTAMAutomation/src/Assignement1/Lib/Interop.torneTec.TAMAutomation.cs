@@ -704,6 +704,18 @@ namespace torneTec.TAMAutomation
     [global::System.Runtime.InteropServices.ComSourceInterfaces("torneTec.TAMAutomation._IADApplicationEvents\0\0")]
     public class AUDApplication1Class : IADApplication1, AUDApplication1, _IADApplicationEvents_Event, IADApplication
     {
+        public virtual extern event _IADApplicationEvents_OnErrorEventHandler OnError;
+        public virtual extern event _IADApplicationEvents_OnWriteEventHandler OnWrite;
+        public virtual extern event _IADApplicationEvents_OnProjectCreatedEventHandler OnProjectCreated;
+        public virtual extern event _IADApplicationEvents_OnProjectOpenedEventHandler OnProjectOpened;
+        public virtual extern event _IADApplicationEvents_OnProjectActivateEventHandler OnProjectActivate;
+        public virtual extern event _IADApplicationEvents_OnProjectCreateEventHandler OnProjectCreate;
+        public virtual extern event _IADApplicationEvents_OnProjectOpenEventHandler OnProjectOpen;
+        public virtual extern event _IADApplicationEvents_OnProjectSaveEventHandler OnProjectSave;
+        public virtual extern event _IADApplicationEvents_OnProjectSavedEventHandler OnProjectSaved;
+        public virtual extern event _IADApplicationEvents_OnProjectCloseEventHandler OnProjectClose;
+        public virtual extern event _IADApplicationEvents_OnProjectClosedEventHandler OnProjectClosed;
+
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(4105)]
         public virtual extern void Quit();

@@ -37,7 +37,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -166,7 +166,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -443,7 +443,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -572,7 +572,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -701,7 +701,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -830,7 +830,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -885,7 +885,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -212,7 +212,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -337,7 +337,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -462,7 +462,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -653,7 +653,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -778,7 +778,7 @@ namespace torneTec.TAMAutomation
 
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
