@@ -8,6 +8,12 @@ if ! command -v mono >/dev/null 2>&1; then
   apt-get install -y mono-complete
 fi
 
+# Python 3 and its shared runtime library, which the Python extension part (005) runs in.
+if ! dpkg -s libpython3.11 python3 >/dev/null 2>&1; then
+  apt-get update
+  apt-get install -y libpython3.11 python3
+fi
+
 dotnet build torneTec.slnx -c Release
 
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')

@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("DynamicPythonLibrary.Tests")]
+[assembly: InternalsVisibleTo("torneTec.Examples")]
