@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using b;
+using ModuleSupport;
+using Xunit;
+
+namespace DynamicPythonLibrary.Tests
+{
+    public class Created
+    {
+        public readonly string Constructor;
+
+        public Created() { Constructor = "()"; }
+        public Created(string name, int count) { Constructor = name + count; }
+        public Created(bool on) { Constructor = "bool " + on; }
+        public Created(Dictionary<string, string> definition) { Constructor = "dict " + definition["Name"]; }
+    }
+
+    public class ModuleTests
+    {
+        [Fact]
+        public void FactoryFindsClassInAssemblyFileAndCreatesIt()
+        {
+            var factory = new RenbelixHilApiClassFactory();
+            string path = typeof(Created).Assembly.Location;
+            Assert.Null(factory.GetClassType(path, "NotThere"));
+            Type type = factory.GetClassType(path, "Created");
+            Assert.Equal(typeof(Created), type);
+            Assert.Equal("()", ((Created)factory.CreateObject(type)).Constructor);
+            Assert.Equal("x3", ((Created)factory.CreateObject(type, new object[] { "x", 3 })).Constructor);
+            Assert.Equal("bool True", ((Created)factory.CreateObject(type, 0.5)).Constructor);
+            Assert.Equal("dict D", ((Created)factory.CreateObject(type, new Dictionary<string, string> { { "Name", "D" } })).Constructor);
+        }
+
+        // Loads the module in its own domain as Python's process would, then unloads it.
+        [Fact]
+        public void UnloadRunsHandlersAndShutsModuleDown()
+        {
+            Environment.SetEnvironmentVariable("MODULE_SHUT_DOWN", null);
+            var setup = new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(typeof(ModuleTests).Assembly.Location) };
+            AppDomain domain = AppDomain.CreateDomain("module", null, setup);
+            domain.DoCallBack(StartModule);
+            AppDomain.Unload(domain);
+            Assert.Equal("1 0", Environment.GetEnvironmentVariable("MODULE_SHUT_DOWN"));
+        }
+
+        static unsafe void StartModule()
+        {
+            ModuleUninitializer._ModuleUninitializer.AddHandler((s, e) => Environment.SetEnvironmentVariable("MODULE_SHUT_DOWN", Module1.Uninitialized + " " + Module1.aan));
+            LanguageSupport t;
+            Module1.ConstructLanguageSupport(&t);
+            Module1.InitializeLanguageSupport(&t);
+            Assert.Equal(1, Module1.aan);
+        }
+
+        [Fact]
+        public void LockLivesWhileReferenced()
+        {
+            Module1.AddLockRef();
+            Module1.AddLockRef();
+            object lockObject = Module1.aow();
+            Module1.RemoveLockRef();
+            Assert.True(Module1.IsLockInitialized());
+            Assert.Same(lockObject, Module1.aow());
+            Module1.RemoveLockRef();
+            Assert.False(Module1.IsLockInitialized());
+            Assert.Null(Module1.GetLockHandle());
+        }
+
+        [Fact]
+        public unsafe void RootHoldsMessageUntilDestructed()
+        {
+            LanguageSupport t;
+            Module1.ConstructLanguageSupport(&t);
+            Module1.AssignRoot(&t.aal, "failed");
+            Assert.Equal("failed", Module1.GetRoot(&t.aal));
+            Module1.DestructLanguageSupport(&t);
+            Assert.Equal(0, t.aal.handle);
+        }
+
+        [Fact]
+        public unsafe void FromGuidReadsNativeGuid()
+        {
+            Guid guid = Guid.NewGuid();
+            fixed (byte* native = guid.ToByteArray())
+            {
+                Assert.Equal(guid, Module1.FromGuid((_GUID*)native));
+            }
+        }
+    }
+}
