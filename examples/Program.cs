@@ -12,8 +12,11 @@ namespace torneTec.Examples
             {
                 case "check" when args.Length == 2:
                     return Check(args[1]);
+                case "python":
+                    return Python();
                 default:
                     Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml>");
+                    Console.Error.WriteLine("       torneTec.Examples.exe python");
                     return 2;
             }
         }
