@@ -14,6 +14,8 @@ namespace Python
     {
         internal const string PythonDll = "python3.11";
 
+        // C long is 64 bits wide under Linux, where Mono runs the extension.
+
         [DllImport(PythonDll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr PyLong_FromLong(long lVal);
 
