@@ -148,7 +148,7 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
                 Password = string.Empty,
                 ProcessId = (uint)process.Id,
                 ProcessName = process.ProcessName,
-                ThreadId = (uint)process.Threads[0].Id,
+                ThreadId = (uint)AppDomain.GetCurrentThreadId(),
                 WinUserAccountName = userName,
             };
 

@@ -12,8 +12,8 @@ namespace torneTec.Veos.Common.Components.VeosAccess
 
         private SimulatorKernel()
         {
-            Simulation = Simulation.Instance;
-            Stimulation = Stimulation.Instance;
+            Simulation = torneTec.Veos.Common.Components.VeosAccess.Simulation.Instance;
+            Stimulation = torneTec.Veos.Common.Components.VeosAccess.Stimulation.Instance;
         }
 
         public static SimulatorKernel Instance

@@ -80,7 +80,7 @@ namespace torneTec.Veos.Common.Components.VeosAccess
 
     private Simulation ()
     {
-      SimulationSystem = SimulationSystem.Instance;
+      SimulationSystem = torneTec.Veos.Common.Components.VeosAccess.SimulationSystem.Instance;
     }
 
     /// <summary>
