@@ -12,8 +12,10 @@ namespace torneTec.Examples
             {
                 case "check" when args.Length == 2:
                     return Check(args[1]);
+                case "veos" when args.Length == 2:
+                    return Veos(args[1]);
                 default:
-                    Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml>");
+                    Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml> | veos <osa>");
                     return 2;
             }
         }

@@ -16,6 +16,8 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
     [ServiceKnownType(typeof(VpuProperties))]
     [ServiceKnownType(typeof(VariableDescriptor))]
     [ServiceKnownType(typeof(StimulusVariable))]
+    [ServiceKnownType(typeof(OffSimRawMessage))]
+    [ServiceKnownType(typeof(OffSimParameterListItem))]
     [ServiceKnownType(typeof(SimulatorState))]
     public interface ISimulatorKernelService
     {
@@ -87,37 +89,39 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
     [ServiceKnownType(typeof(VpuProperties))]
     [ServiceKnownType(typeof(OffSimRawMessage))]
     [ServiceKnownType(typeof(OffSimParameterListItem))]
+    [ServiceKnownType(typeof(OffSimRawMessage))]
+    [ServiceKnownType(typeof(OffSimParameterListItem))]
     [ServiceKnownType(typeof(SimulatorState))]
     public interface ISimulatorKernelServiceCallback
     {
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         void MessageOccurred(IOffSimRawMessage message, OffSimMessageType messageType);
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         void SimulationCompleted(SimulationCompletionReason completionReason);
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         void SimulationDownloaded(ISimulationSystemProperties simulationSystemProperties, IList<IVpuProperties> vpuPropertiesList);
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         void SimulationPaused();
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         void SimulationReseted();
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         void SimulationResumedFromPause();
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         void SimulationSettingChanged(SimulationSetting changedSetting, object value);
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         void SimulationStarted();
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         void SimulationTime(double simulationTime);
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         void VpuSettingChanged(Guid vpuId, VpuSetting vpuSetting, object value);
     }
 }

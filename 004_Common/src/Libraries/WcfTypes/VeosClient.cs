@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
 
 namespace torneTec.Veos.Common.Libraries.WcfTypes
 {
@@ -20,6 +24,7 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
         {
             var uri = new Uri(ResolveAddress(address));
             factory = new DuplexChannelFactory<T>(new InstanceContext(callbackInstance), CreateBinding(uri), new EndpointAddress(uri));
+            UseKnownTypes(factory.Endpoint);
         }
 
         /// <summary>
@@ -38,9 +43,22 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
         {
             if (address.Scheme == Uri.UriSchemeNetTcp)
             {
-                return new NetTcpBinding(SecurityMode.None) { ReceiveTimeout = TimeSpan.MaxValue };
+                return new CustomBinding(new TextMessageEncodingBindingElement(), new TcpTransportBindingElement());
             }
-            return new NetNamedPipeBinding(NetNamedPipeSecurityMode.None) { ReceiveTimeout = TimeSpan.MaxValue };
+            return new NetNamedPipeBinding(NetNamedPipeSecurityMode.None);
+        }
+
+        /// <summary>
+        ///   Hands the known types of the contract to the serializer of every operation
+        ///   (Mono's message formatter leaves them out for synchronous operations).
+        /// </summary>
+        public static void UseKnownTypes(ServiceEndpoint endpoint)
+        {
+            foreach (var operation in endpoint.Contract.Operations)
+            {
+                operation.Behaviors.Remove<DataContractSerializerOperationBehavior>();
+                operation.Behaviors.Add(new KnownTypesSerializerBehavior(operation));
+            }
         }
 
         public void Open()
@@ -52,6 +70,10 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
             channel.Open();
         }
 
+        /// <summary>
+        ///   Ends the channel at once (under Mono a graceful close of a duplex channel waits for its
+        ///   receive loop until the close timeout).
+        /// </summary>
         public void Close()
         {
             var channel = ServiceInstance as ICommunicationObject;
@@ -59,14 +81,7 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
             {
                 channel.Closed -= OnChannelClosed;
                 channel.Faulted -= OnChannelClosed;
-                try
-                {
-                    channel.Close();
-                }
-                catch (Exception)
-                {
-                    channel.Abort();
-                }
+                channel.Abort();
             }
             factory.Abort();
         }
@@ -78,6 +93,21 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
             if (ChannelClosed != null)
             {
                 ChannelClosed();
+            }
+        }
+
+        private class KnownTypesSerializerBehavior : DataContractSerializerOperationBehavior
+        {
+            private readonly OperationDescription operation;
+
+            public KnownTypesSerializerBehavior(OperationDescription operation) : base(operation)
+            {
+                this.operation = operation;
+            }
+
+            public override XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
+            {
+                return base.CreateSerializer(type, name, ns, operation.KnownTypes.Union(knownTypes ?? new Type[0]).ToList());
             }
         }
     }
