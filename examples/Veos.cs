@@ -14,9 +14,16 @@ namespace torneTec.Examples
             try
             {
                 var simulation = veosAccess.SimulatorKernel.Simulation;
+                var downloaded = new ManualResetEvent(false);
                 var completed = new ManualResetEvent(false);
+                simulation.SimulationDownloaded += () => downloaded.Set();
                 simulation.SimulationCompleted += reason => completed.Set();
                 simulation.Initialize(osaFile);
+                if (!downloaded.WaitOne(TimeSpan.FromSeconds(30)))
+                {
+                    Console.Error.WriteLine("the simulation was not loaded");
+                    return 1;
+                }
                 Console.WriteLine("state: " + simulation.State);
                 foreach (IVpuProperties vpu in simulation.SimulationSystem.Vpus)
                 {
