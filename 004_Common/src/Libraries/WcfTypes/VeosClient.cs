@@ -51,6 +51,7 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
         {
             if (address.Scheme == Uri.UriSchemeNetTcp)
             {
+                // text encoding: Mono's binary encoding loses the namespace of a fault code
                 return new CustomBinding(new TextMessageEncodingBindingElement(), new TcpTransportBindingElement());
             }
             return new NetNamedPipeBinding(NetNamedPipeSecurityMode.None);
@@ -78,20 +79,20 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
             channel.Open();
             // Under Mono a duplex channel neither faults when its connection breaks nor hands its callbacks
             // to a thread of their own: both are done here on the channel's runtime.
-            const BindingFlags Fields = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+            const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
             var runtimeChannel = typeof(ICommunicationObject).Assembly.GetType("System.ServiceModel.ClientRealProxy")
-                ?.GetField("channel", Fields)?.GetValue(RemotingServices.GetRealProxy(ServiceInstance));
+                ?.GetField("channel", Members)?.GetValue(RemotingServices.GetRealProxy(ServiceInstance));
             if (runtimeChannel == null)
             {
                 return;
             }
-            var runtime = (ClientRuntime)runtimeChannel.GetType().GetProperty("Runtime", Fields).GetValue(runtimeChannel);
+            var runtime = (ClientRuntime)runtimeChannel.GetType().GetProperty("Runtime", Members).GetValue(runtimeChannel);
             foreach (var operation in runtime.CallbackDispatchRuntime.Operations)
             {
                 operation.Invoker = new QueuedInvoker(operation.Invoker, callbacks);
             }
-            var transport = runtimeChannel.GetType().GetProperty("DuplexChannel", Fields).GetValue(runtimeChannel);
-            var tcpClient = transport.GetType().GetField("client", Fields)?.GetValue(transport) as System.Net.Sockets.TcpClient;
+            var transport = runtimeChannel.GetType().GetProperty("DuplexChannel", Members).GetValue(runtimeChannel);
+            var tcpClient = transport.GetType().GetField("client", Members)?.GetValue(transport) as System.Net.Sockets.TcpClient;
             if (tcpClient != null)
             {
                 int endsSeen = 0;
