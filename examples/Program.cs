@@ -14,9 +14,10 @@ namespace torneTec.Examples
                     return Check(args[1]);
                 case "python":
                     return Python();
+                case "veos" when args.Length == 2:
+                    return Veos(args[1]);
                 default:
-                    Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml>");
-                    Console.Error.WriteLine("       torneTec.Examples.exe python");
+                    Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml> | veos <osa> | python");
                     return 2;
             }
         }
