@@ -128,6 +128,11 @@ namespace torneTec.PlatformObjects
 
         bool m_IsSimulationInitialized = false;
 
+        /// <summary>
+        /// Membervariable for the register information
+        /// </summary>
+        IPlatformRegisterInfo m_RegisterInfo;
+
         #endregion
 
         //*************************************************************************************************
@@ -629,6 +634,29 @@ namespace torneTec.PlatformObjects
                     OffSim.Reset();
                     OffSim.Initialize(sApplicationFullPath);
                 }                
+            }
+        }
+
+        /// <summary>
+        /// Gets the application file named by a system description file (SDF), the XML file whose Application element
+        /// holds the application's path (relative to the SDF) in its Path attribute. Any other file is its own application.
+        /// </summary>
+        /// <param name="ApplicationFullPath">full path to the SDF or application file</param>
+        /// <param name="sApplicationFullPath">full path to the application file</param>
+        static void GetApplicationFilePathFromSDF(string ApplicationFullPath, out string sApplicationFullPath)
+        {
+            sApplicationFullPath = ApplicationFullPath;
+
+            if (String.Equals(Path.GetExtension(ApplicationFullPath), ".sdf", StringComparison.OrdinalIgnoreCase))
+            {
+                foreach (System.Xml.Linq.XElement element in System.Xml.Linq.XDocument.Load(ApplicationFullPath).Descendants())
+                {
+                    if (element.Name.LocalName == "Application" && element.Attribute("Path") != null)
+                    {
+                        sApplicationFullPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(ApplicationFullPath)), element.Attribute("Path").Value));
+                        break;
+                    }
+                }
             }
         }
 

@@ -92,7 +92,7 @@ namespace torneTec.PlatformObjects
     {
       bool assignmentResult = true;
 
-      ISimulationSystem netClient = NetClient;
+      string netClient = NetClient;
       switch( AssignmentMode )
       {
         case AssignmentMode.None:
