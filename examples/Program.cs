@@ -12,8 +12,10 @@ namespace torneTec.Examples
             {
                 case "check" when args.Length == 2:
                     return Check(args[1]);
+                case "platform" when args.Length == 2:
+                    return Platform(args[1]);
                 default:
-                    Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml>");
+                    Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml> | platform <osa or sdf>");
                     return 2;
             }
         }

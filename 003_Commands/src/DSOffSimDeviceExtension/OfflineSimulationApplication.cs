@@ -383,7 +383,7 @@ namespace torneTec.PlatformObjects
           m_Application.PauseTime = tmpBreakTime;
       }
 
-      if( SimulatorState.Unloaded == m_Application.State || SimulatorState.Paused == m_Application.State )
+      if( SimulatorState.Initialized == m_Application.State || SimulatorState.Paused == m_Application.State )
         m_Application.Start( false );
       return ( ApplicationState.Running == State );
     }
