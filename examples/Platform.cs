@@ -34,11 +34,16 @@ namespace torneTec.Examples
 
                 automation.Connect();
                 Console.WriteLine("connection: " + automation.ConnectionState);
-                var loaded = platform.LoadRTApplication(applicationFile, LoadOption.StopSimulation);
-                Console.WriteLine(loaded != null ? "LoadRTApplication: " + loaded.Name : "LoadRTApplication: not loaded");
                 automation.LoadRealtimeApplication(applicationFile);
+                var loaded = platform.LoadRTApplication(applicationFile, LoadOption.WaitForRTCompletion);
                 if (loaded == null)
+                {
+                    Console.WriteLine("LoadRTApplication: not loaded");
                     return 1;
+                }
+                Console.WriteLine("LoadRTApplication (wait for completion): {0}, state {1}", loaded.Name, loaded.State);
+                loaded = platform.LoadRTApplication(applicationFile, LoadOption.StopSimulation);
+                Console.WriteLine("LoadRTApplication (stop simulation): {0}, state {1}", loaded.Name, loaded.State);
 
                 var application = automation.RealTimeApplication;
                 Console.WriteLine("application {0}, path {1}, built {2:u}", application.Name, application.FullPath, application.BuildDateTime);
