@@ -14,8 +14,10 @@ namespace torneTec.Examples
                     return Check(args[1]);
                 case "platform" when args.Length == 2:
                     return Platform(args[1]);
+                case "veos" when args.Length == 2:
+                    return Veos(args[1]);
                 default:
-                    Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml> | platform <osa or sdf>");
+                    Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml> | veos <osa> | platform <osa or sdf>");
                     return 2;
             }
         }
