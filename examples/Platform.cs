@@ -28,11 +28,12 @@ namespace torneTec.Examples
                 ((IPlatformRegister)platform).Register(new PlatformRegisterInfo { IPAddress = "127.0.0.1", Name = "VEOS", PlatformType = PlatformType.DSOffSim.ToString() });
                 platform.AssignmentInfo = new AssignmentInfo { NetClient = "127.0.0.1", PlatformType = PlatformType.DSOffSim, Mode = AssignmentMode.diAssignmentMode_Source };
                 Console.WriteLine("platform {0}, assigned to {1}", automation.DisplayName, platform.AssignmentInfo.NetClient);
-                platform.OffSimSystemSettings.SingleStepTime = 0.001;
+                platform.OffSimSystemSettings.SingleStepTime = 0.01;
                 platform.OffSimSystemSettings.RealtimeAccelerationFactor = 1;
                 platform.OffSimSystemSettings.SimulationStopTime = "Infinity";
 
                 automation.Connect();
+                new VeosAccess().SimulatorKernel.Simulation.EnableRealTimeSimulation = true;
                 Console.WriteLine("connection: " + automation.ConnectionState);
                 automation.LoadRealtimeApplication(applicationFile);
                 var loaded = platform.LoadRTApplication(applicationFile, LoadOption.WaitForRTCompletion);
