@@ -14,10 +14,12 @@ namespace torneTec.Examples
                     return Check(args[1]);
                 case "python":
                     return Python();
+                case "platform" when args.Length == 2:
+                    return Platform(args[1]);
                 case "veos" when args.Length == 2:
                     return Veos(args[1]);
                 default:
-                    Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml> | veos <osa> | python");
+                    Console.Error.WriteLine("usage: torneTec.Examples.exe check <file.xml> | veos <osa> | platform <osa or sdf> | python");
                     return 2;
             }
         }
