@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Runtime.InteropServices;
 using torneTec.AutomationDeskFrameAutomationLib;
 using Xunit;
 
@@ -9,19 +7,12 @@ namespace Interop.Tests
 {
     public class ApplicationEventsTests
     {
-        // As the runtime does for a COM object: the provider named by the event interface's ComEventInterface attribute.
-        static _ApplicationEvents_Event Provider(ConnectionPointContainer container)
-        {
-            Type provider = typeof(_ApplicationEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
-            return (_ApplicationEvents_Event)Activator.CreateInstance(provider, container);
-        }
-
         [Fact]
         public void HandlersAreAdvisedReachedWithTheirArgumentsAndUnadvised()
         {
             var container = new ConnectionPointContainer();
             ConnectionPoint point = container.For<_ApplicationEvents>();
-            _ApplicationEvents_Event events = Provider(container);
+            _ApplicationEvents_Event events = container.Provider<_ApplicationEvents_Event>();
             var seen = new List<string>();
             _ApplicationEvents_WindowPosChangedEventHandler first = lWnd => seen.Add("first " + lWnd);
             events.WindowPosChanged += first;
@@ -43,7 +34,7 @@ namespace Interop.Tests
         {
             var container = new ConnectionPointContainer();
             ConnectionPoint point = container.For<_ApplicationEvents>();
-            _ApplicationEvents_Event events = Provider(container);
+            _ApplicationEvents_Event events = container.Provider<_ApplicationEvents_Event>();
             events.Quitting += () => { };
             events.ClosedMultipleDocuments += () => { };
             Assert.Equal(2, point.Sinks.Count);

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace Interop.Tests
@@ -24,6 +26,13 @@ namespace Interop.Tests
             Guid iid = typeof(TSink).GUID;
             FindConnectionPoint(ref iid, out IConnectionPoint point);
             return (ConnectionPoint)point;
+        }
+
+        // As the runtime does for a COM object: the provider named by the event interface's ComEventInterface attribute.
+        public TEvent Provider<TEvent>()
+        {
+            Type provider = typeof(TEvent).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
+            return (TEvent)Activator.CreateInstance(provider, this);
         }
 
         public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotImplementedException();

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Runtime.InteropServices;
 using torneTec.TAMAutomation;
 using Xunit;
 
@@ -9,19 +7,12 @@ namespace Interop.Tests
 {
     public class TAMAutomationEventProviderTests
     {
-        // As the runtime does for a COM object: the provider named by the event interface's ComEventInterface attribute.
-        static TEvent Provider<TEvent>(ConnectionPointContainer container)
-        {
-            Type provider = typeof(TEvent).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
-            return (TEvent)Activator.CreateInstance(provider, container);
-        }
-
         [Fact]
         public void ExecutionEventsWithoutArgumentsAreAdvisedForwardedAndUnadvised()
         {
             var container = new ConnectionPointContainer();
             ConnectionPoint point = container.For<_IADExecutionEvents>();
-            _IADExecutionEvents_Event events = Provider<_IADExecutionEvents_Event>(container);
+            _IADExecutionEvents_Event events = container.Provider<_IADExecutionEvents_Event>();
             var seen = new List<string>();
             _IADExecutionEvents_ShouldExecutionBeStoppedEventHandler first = () => seen.Add("first");
             events.ShouldExecutionBeStopped += first;
@@ -43,7 +34,7 @@ namespace Interop.Tests
         {
             var container = new ConnectionPointContainer();
             ConnectionPoint point = container.For<_IADBlocksEvents>();
-            _IADBlocksEvents_Event events = Provider<_IADBlocksEvents_Event>(container);
+            _IADBlocksEvents_Event events = container.Provider<_IADBlocksEvents_Event>();
             var seen = new List<string>();
             _IADBlocksEvents_OnAddEventHandler first = (block, position) => seen.Add("added " + block + " at " + position);
             events.OnAdd += first;
@@ -66,7 +57,7 @@ namespace Interop.Tests
         {
             var container = new ConnectionPointContainer();
             ConnectionPoint point = container.For<_IADApplicationEvents>();
-            _IADApplicationEvents_Event events = Provider<_IADApplicationEvents_Event>(container);
+            _IADApplicationEvents_Event events = container.Provider<_IADApplicationEvents_Event>();
             var seen = new List<string>();
             _IADApplicationEvents_OnProjectCreateEventHandler refuse = (string name, ref bool cancel) => { seen.Add("create " + name); cancel = true; };
             events.OnProjectCreate += refuse;
