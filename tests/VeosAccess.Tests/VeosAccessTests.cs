@@ -27,7 +27,7 @@ namespace VeosAccess.Tests
         private ISimulation Simulation => kernel.Simulation;
 
         [Fact]
-        public void Simulation_control_moves_the_state_through_the_kernel_callbacks()
+        public void SimulationControlMovesTheStateThroughTheKernelCallbacks()
         {
             kernel.Load();
             var events = new List<string>();
@@ -70,7 +70,7 @@ namespace VeosAccess.Tests
         }
 
         [Fact]
-        public void Simulation_settings_are_set_on_the_kernel_and_echoed()
+        public void SimulationSettingsAreSetOnTheKernelAndEchoed()
         {
             var changed = new List<SimulationSetting>();
             Simulation.SimulationSettingChanged += setting => changed.Add(setting);
@@ -91,7 +91,7 @@ namespace VeosAccess.Tests
         }
 
         [Fact]
-        public void Simulation_system_reaches_the_target_memory_of_each_vpu()
+        public void SimulationSystemReachesTheTargetMemoryOfEachVpu()
         {
             kernel.Load();
             var system = Simulation.SimulationSystem;
@@ -123,7 +123,7 @@ namespace VeosAccess.Tests
         }
 
         [Fact]
-        public void A_kernel_restricted_by_another_client_refuses_changes()
+        public void AKernelRestrictedByAnotherClientRefusesChanges()
         {
             var other = new VeosClient<ISimulatorKernelService>("net.pipe://localhost/OffSimSimulatorKernel", new IgnoringCallback());
             other.Open();
@@ -152,7 +152,7 @@ namespace VeosAccess.Tests
         }
 
         [Fact]
-        public void A_missing_osa_file_comes_back_as_an_error_message()
+        public void AMissingOsaFileComesBackAsAnErrorMessage()
         {
             var messages = new List<IOffSimRawMessage>();
             kernel.Veos.SimulatorKernel.MessageOccurred += (message, type) => { messages.Add(message); return string.Empty; };
@@ -166,7 +166,7 @@ namespace VeosAccess.Tests
         }
 
         [Fact]
-        public void StartEditor_opens_an_existing_osa_file_in_the_player()
+        public void StartEditorOpensAnExistingOsaFileInThePlayer()
         {
             var log = Path.Combine(Path.GetDirectoryName(ServerPath), "VeosPlayer.log");
             kernel.Veos.StartEditor(kernel.OsaFile);
@@ -175,7 +175,7 @@ namespace VeosAccess.Tests
         }
 
         [Fact]
-        public void Disconnect_with_shutdown_ends_the_kernel_and_calls_then_fail_until_connected_again()
+        public void DisconnectWithShutdownEndsTheKernelAndCallsThenFailUntilConnectedAgain()
         {
             kernel.Veos.Disconnect(true);
             WaitFor(() => ServerProcesses().Length == 0);
@@ -190,7 +190,7 @@ namespace VeosAccess.Tests
         }
 
         [Fact]
-        public void ConnectionLost_is_raised_when_the_kernel_goes_away()
+        public void ConnectionLostIsRaisedWhenTheKernelGoesAway()
         {
             bool lost = false;
             kernel.Veos.ConnectionLost += () => lost = true;
