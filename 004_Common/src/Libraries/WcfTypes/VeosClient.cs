@@ -99,7 +99,15 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
                 connectionWatch = new Timer(state =>
                 {
                     var socket = tcpClient.Client;
-                    endsSeen = socket != null && socket.Poll(0, System.Net.Sockets.SelectMode.SelectRead) && socket.Available == 0 ? endsSeen + 1 : 0;
+                    try
+                    {
+                        endsSeen = socket != null && socket.Poll(0, System.Net.Sockets.SelectMode.SelectRead) && socket.Available == 0 ? endsSeen + 1 : 0;
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        // the channel has been closed meanwhile: its Closed event reports that
+                        return;
+                    }
                     if (endsSeen == 2)
                     {
                         OnChannelClosed(channel, EventArgs.Empty);
