@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using b;
-using Python;
 
 internal partial class Module1
 {
@@ -145,7 +144,7 @@ internal partial class Module1
 
 	internal unsafe static int PyIntOrLongToInt64(_object* pPySource, long* pi64Value)
 	{
-		*pi64Value = PythonEngine.PyLong_AsLongLong(new IntPtr(pPySource));
-		return PythonEngine.PyErr_Occurred() == IntPtr.Zero ? 1 : 0;
+		*pi64Value = PyLong_AsLongLong(pPySource);
+		return PyErr_Occurred() == null ? 1 : 0;
 	}
 }

@@ -13,8 +13,12 @@ namespace DynamicPythonLibrary.Tests
 
         public Created() { Constructor = "()"; }
         public Created(string name, int count) { Constructor = name + count; }
-        public Created(bool on) { Constructor = "bool " + on; }
         public Created(Dictionary<string, string> definition) { Constructor = "dict " + definition["Name"]; }
+    }
+
+    public class Hidden
+    {
+        private Hidden() { }
     }
 
     public class ModuleTests
@@ -29,7 +33,8 @@ namespace DynamicPythonLibrary.Tests
             Assert.Equal(typeof(Created), type);
             Assert.Equal("()", ((Created)factory.CreateObject(type)).Constructor);
             Assert.Equal("x3", ((Created)factory.CreateObject(type, new object[] { "x", 3 })).Constructor);
-            Assert.Equal("bool True", ((Created)factory.CreateObject(type, 0.5)).Constructor);
+            Assert.IsType<Hidden>(factory.CreateObject(typeof(Hidden), 1));
+            Assert.Throws<MissingMethodException>(() => factory.CreateObject(typeof(Hidden), 0));
             Assert.Equal("dict D", ((Created)factory.CreateObject(type, new Dictionary<string, string> { { "Name", "D" } })).Constructor);
         }
 

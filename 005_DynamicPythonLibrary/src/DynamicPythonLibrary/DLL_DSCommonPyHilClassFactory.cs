@@ -63,7 +63,7 @@ internal class RenbelixHilApiClassFactory
     {
         if (tyClassType != null)
         {
-           m_obCreatedObj = Activator.CreateInstance(tyClassType, new object[] { dVal!=0d });
+           m_obCreatedObj = Activator.CreateInstance(tyClassType, dVal!=0d);
         }
         return m_obCreatedObj;
     }    

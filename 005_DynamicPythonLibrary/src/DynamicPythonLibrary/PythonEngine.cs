@@ -32,9 +32,6 @@ namespace Python
         internal static extern long PyLong_AsLong(IntPtr pPyObj);
 
         [DllImport(PythonDll, CallingConvention = CallingConvention.Cdecl)]
-        internal static extern long PyLong_AsLongLong(IntPtr pPyObj);
-
-        [DllImport(PythonDll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr PyFloat_FromDouble(double dVal);
 
         [DllImport(PythonDll, CallingConvention = CallingConvention.Cdecl)]
@@ -45,9 +42,6 @@ namespace Python
 
         [DllImport(PythonDll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern int PyDict_SetItemString(IntPtr pPyDict, [MarshalAs(UnmanagedType.LPUTF8Str)] string strKey, IntPtr pPyItem);
-
-        [DllImport(PythonDll, CallingConvention = CallingConvention.Cdecl)]
-        internal static extern IntPtr PyErr_Occurred();
 
         [DllImport(PythonDll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern void Py_DecRef(IntPtr pPyObj);
