@@ -562,9 +562,7 @@ namespace torneTec.AutomationDeskFrameAutomationLib
         event _ApplicationEvents_WindowPosChangedEventHandler WindowPosChanged;
     }
 
-    [Guid("7B533188-4D4A-4A9F-B3FE-60B10947AB03")]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-    [ComImport()]
     public interface _Application
     {
         [DispId(0)]
@@ -587,9 +585,7 @@ namespace torneTec.AutomationDeskFrameAutomationLib
         MainWindow MainWindow { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [Guid("4519675E-7285-4579-941D-BB8B7464068B")]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-    [ComImport()]
     public interface _Application3
     {
         [DispId(0)]
@@ -620,9 +616,6 @@ namespace torneTec.AutomationDeskFrameAutomationLib
         string Language { [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
-    [Guid("4519675E-7285-4579-941D-BB8B7464068B")]
-    [CoClass(typeof(ApplicationClass))]
-    [ComImport()]
     public interface Application : _Application3, _ApplicationEvents_Event
     {
     }
