@@ -140,6 +140,7 @@ namespace torneTec.Veos.SimulatorKernelServer
                 properties.CurrentTime = 0;
                 properties.State = SimulatorState.Initialized;
             }
+            Broadcast(client => client.SimulationTime(0));
             Broadcast(client => client.SimulationDownloaded(system, loaded));
         }
 
@@ -162,6 +163,7 @@ namespace torneTec.Veos.SimulatorKernelServer
                 properties.CurrentTime = 0;
                 properties.State = SimulatorState.NotInitialized;
             }
+            Broadcast(client => client.SimulationTime(0));
             Broadcast(client => client.SimulationReseted());
         }
 
@@ -188,12 +190,15 @@ namespace torneTec.Veos.SimulatorKernelServer
 
         public void Pause()
         {
+            double time;
             lock (kernelLock)
             {
                 CheckAccess(true);
                 CheckState(SimulatorState.Running);
                 properties.State = SimulatorState.Paused;
+                time = properties.CurrentTime;
             }
+            Broadcast(client => client.SimulationTime(time));
             Broadcast(client => client.SimulationPaused());
         }
 
@@ -218,12 +223,20 @@ namespace torneTec.Veos.SimulatorKernelServer
 
         public void Stop()
         {
+            bool running;
+            double time;
             lock (kernelLock)
             {
                 CheckAccess(true);
                 CheckState(SimulatorState.Running, SimulatorState.Paused);
                 runGeneration++;
+                running = properties.State == SimulatorState.Running;
+                time = properties.CurrentTime;
                 properties.State = SimulatorState.Initialized;
+            }
+            if (running)
+            {
+                Broadcast(client => client.SimulationTime(time));
             }
             Broadcast(client => client.SimulationCompleted(SimulationCompletionReason.StopRequest));
         }

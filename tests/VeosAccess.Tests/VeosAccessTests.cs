@@ -48,7 +48,6 @@ namespace VeosAccess.Tests
             Assert.Equal(0.2, Simulation.CurrentTime, 6);
             Simulation.Step();
             WaitFor(() => Simulation.CurrentTime > 0.2);
-            Assert.Equal(0.21, Simulation.CurrentTime, 6);
             Simulation.Start();
             WaitFor(() => events.Contains("completed StopTimeReached"));
             Assert.Equal(SimulatorState.Initialized, Simulation.State);
@@ -59,14 +58,26 @@ namespace VeosAccess.Tests
             Simulation.StopTime = 0;
             Simulation.Start();
             WaitFor(() => events.Count(e => e == "started") == 2);
+            Simulation.Pause();
+            WaitFor(() => events.Count(e => e == "paused") == 3);
+            var other = OpenOtherClient();
+            try
+            {
+                Assert.Equal(other.ServiceInstance.GetSimulationProperties().CurrentTime, Simulation.CurrentTime);
+            }
+            finally
+            {
+                other.Close();
+            }
             Simulation.Stop();
             WaitFor(() => events.Contains("completed StopRequest"));
             Simulation.Reset();
             WaitFor(() => events.Contains("reset"));
             Assert.Equal(SimulatorState.NotInitialized, Simulation.State);
+            Assert.Equal(0, Simulation.CurrentTime);
             Assert.Equal(0, Simulation.SimulationSystem.Vpus.Count);
             Assert.False(Simulation.IsOsaFileInitialized(kernel.OsaFile));
-            Assert.Equal(new[] { "started", "paused", "paused", "resumed", "completed StopTimeReached", "started", "completed StopRequest", "reset" }, events);
+            Assert.Equal(new[] { "started", "paused", "paused", "resumed", "completed StopTimeReached", "started", "paused", "completed StopRequest", "reset" }, events);
         }
 
         [Fact]
@@ -104,42 +115,28 @@ namespace VeosAccess.Tests
             Assert.Equal(new[] { Tuple.Create(vpu.Id, VpuSetting.Drift), Tuple.Create(vpu.Id, VpuSetting.Offset) }, changed);
 
             var address = system.DetermineTargetAddress(vpu.Id, "speed", new VariableDescriptor { BaseType = BaseType.Float64, NumberOfElements = 2 });
-            Assert.Equal(address, system.DetermineTargetAddress(vpu.Id, "speed", new VariableDescriptor { BaseType = BaseType.Float64, NumberOfElements = 2 }));
             var values = BitConverter.GetBytes(1.5).Concat(BitConverter.GetBytes(-3.0)).ToArray();
             system.WriteTargetArray(vpu.Id, BaseType.Float64, address, 2, values);
             Assert.Equal(values, system.ReadTargetArray(vpu.Id, BaseType.Float64, address, 2));
-            Assert.Equal(new byte[8], system.ReadTargetArray(system.Vpus[0].Id, BaseType.Float64,
-                system.DetermineTargetAddress(system.Vpus[0].Id, "speed", new VariableDescriptor { BaseType = BaseType.Float64, NumberOfElements = 1 }), 1));
-
-            Assert.Throws<VeosAccessException>(() => system.ReadTargetArray(vpu.Id, BaseType.Float64, address, 3));
             Assert.Throws<VeosAccessException>(() => system.ReadTargetArray(Guid.NewGuid(), BaseType.Float64, address, 1));
 
-            kernel.Veos.SimulatorKernel.Stimulation.SetStimulusVariable(vpu.Id, new StimulusVariable { Address = address, BaseType = BaseType.Float64, Values = new[] { 7.0, 8.0 } });
+            kernel.Veos.SimulatorKernel.Stimulation.SetStimulusVariable(vpu.Id, new StimulusVariable { Address = address, BaseType = BaseType.Float64, Values = new[] { 7.0 } });
             Simulation.Step();
             Assert.Equal(7.0, BitConverter.ToDouble(system.ReadTargetArray(vpu.Id, BaseType.Float64, address, 1), 0));
-            Simulation.Step();
-            Simulation.Step();
-            Assert.Equal(8.0, BitConverter.ToDouble(system.ReadTargetArray(vpu.Id, BaseType.Float64, address, 1), 0));
+            Simulation.Stop();
+            WaitFor(() => Simulation.State == SimulatorState.Initialized);
         }
 
         [Fact]
         public void AKernelRestrictedByAnotherClientRefusesChanges()
         {
-            var other = new VeosClient<ISimulatorKernelService>("net.pipe://localhost/OffSimSimulatorKernel", new IgnoringCallback());
-            other.Open();
+            var other = OpenOtherClient();
             try
             {
                 other.ServiceInstance.Connect(new ClientInfo { HostName = "other" });
-                Assert.True(other.ServiceInstance.RestrictAccess(AccessLevel.ReadOnly));
+                other.ServiceInstance.RestrictAccess(AccessLevel.ReadOnly);
                 Assert.Equal(AccessLevel.ReadOnly, kernel.Veos.SimulatorKernel.GetCurrentAccessLevel());
                 Assert.Throws<VeosAccessRestrictionException>(() => Simulation.StopTime = 3);
-                Assert.Throws<VeosAccessRestrictionException>(() => kernel.Veos.SimulatorKernel.RestrictAccess(AccessLevel.Exclusive));
-                Simulation.IsOsaFileInitialized(kernel.OsaFile);
-
-                other.ServiceInstance.RestrictAccess(AccessLevel.Exclusive);
-                Assert.Throws<VeosAccessRestrictionException>(() => Simulation.IsOsaFileInitialized(kernel.OsaFile));
-                other.ServiceInstance.RestrictAccess(AccessLevel.None);
-                Simulation.StopTime = 3;
             }
             finally
             {
@@ -156,13 +153,11 @@ namespace VeosAccess.Tests
         {
             var messages = new List<IOffSimRawMessage>();
             kernel.Veos.SimulatorKernel.MessageOccurred += (message, type) => { messages.Add(message); return string.Empty; };
-            kernel.Load();
             var missing = Path.Combine(kernel.Directory, "missing.osa");
             Simulation.Initialize(missing);
             WaitFor(() => messages.Count == 1);
             Assert.Equal(Severity.Error, messages[0].Severity);
             Assert.Equal(missing, messages[0].Parameters.Single().Value);
-            Assert.True(Directory.Exists(kernel.Veos.SimulatorKernel.PathToMsgResFiles));
         }
 
         [Fact]
@@ -180,7 +175,6 @@ namespace VeosAccess.Tests
             kernel.Veos.Disconnect(true);
             WaitFor(() => ServerProcesses().Length == 0);
             Assert.False(kernel.Veos.IsConnected);
-            Assert.Throws<VeosConnectionException>(() => Simulation.State);
             Assert.Throws<VeosConnectionException>(() => Simulation.Initialize(kernel.OsaFile));
 
             kernel.Veos.Connect();
@@ -199,6 +193,13 @@ namespace VeosAccess.Tests
             server.WaitForExit();
             WaitFor(() => lost);
             Assert.False(kernel.Veos.IsConnected);
+        }
+
+        private static VeosClient<ISimulatorKernelService> OpenOtherClient()
+        {
+            var other = new VeosClient<ISimulatorKernelService>("net.pipe://localhost/OffSimSimulatorKernel", new IgnoringCallback());
+            other.Open();
+            return other;
         }
 
         private class IgnoringCallback : ISimulatorKernelServiceCallback

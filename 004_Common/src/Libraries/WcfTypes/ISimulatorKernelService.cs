@@ -89,8 +89,6 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
     [ServiceKnownType(typeof(VpuProperties))]
     [ServiceKnownType(typeof(OffSimRawMessage))]
     [ServiceKnownType(typeof(OffSimParameterListItem))]
-    [ServiceKnownType(typeof(OffSimRawMessage))]
-    [ServiceKnownType(typeof(OffSimParameterListItem))]
     [ServiceKnownType(typeof(SimulatorState))]
     public interface ISimulatorKernelServiceCallback
     {
