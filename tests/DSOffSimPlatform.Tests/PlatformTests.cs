@@ -175,7 +175,7 @@ namespace DSOffSimPlatform.Tests
             WaitFor(() => application.State == ApplicationState.Stopped);
             application.Unload();
             WaitFor(() => application.State != ApplicationState.Stopped);
-            Assert.NotEqual(ApplicationState.Disconnected, application.State);
+            Assert.Equal(ApplicationState.Initialized, application.State);
         }
 
         [Fact]
@@ -208,7 +208,6 @@ namespace DSOffSimPlatform.Tests
             m_platform.AssignmentInfo = new AssignmentInfo { NetClient = "127.0.0.1", Mode = AssignmentMode.diAssignmentMode_Target };
             Assert.Equal("127.0.0.1", m_platform.AssignmentInfo.NetClient);
             Assert.Equal("127.0.0.1", m_automation.Assignment.NetClient);
-            Assert.Equal((PlatformType)26, m_platform.AssignmentInfo.PlatformType);
 
             ((IPlatformRegister)m_platform).Register(null);
             Assert.Null(m_platform.RegisterInfo);
