@@ -28,7 +28,7 @@ namespace torneTec.TAMAutomation {
     /// <related topic="TestAutomation Model">TestAutomation Model</related>
     [
     ComImport,
-    ComSourceInterfaces("torneTec.TAMAutomation._IADExecutionFolderEvents\0dSPACE.TAMAutomation._IADElementEvents\0\0"),
+    ComSourceInterfaces("torneTec.TAMAutomation._IADExecutionFolderEvents\0torneTec.TAMAutomation._IADElementEvents\0\0"),
     TypeLibType(TypeLibTypeFlags.FCanCreate),
     ClassInterface(ClassInterfaceType.None),
     Guid("C3F7D9FB-73F3-4E53-BBDC-17D70EE1A1F0")

@@ -29,7 +29,7 @@ namespace torneTec.TAMAutomation {
     [
     ComImport,
     ClassInterface(ClassInterfaceType.None),
-    ComSourceInterfaces("torneTec.TAMAutomation._IADExecutionFolderEvents\0dSPACE.TAMAutomation._IADElementEvents\0\0"),
+    ComSourceInterfaces("torneTec.TAMAutomation._IADExecutionFolderEvents\0torneTec.TAMAutomation._IADElementEvents\0\0"),
     Guid("51DF8E44-064E-41B9-819F-149A46BA144E"),
     TypeLibType(TypeLibTypeFlags.FCanCreate)
     ]

@@ -17,7 +17,7 @@ namespace torneTec.TAMAutomation {
     [
     ComImport,
     ClassInterface(ClassInterfaceType.None),
-    ComSourceInterfaces("torneTec.TAMAutomation._IADTupleEvents\0dSPACE.TAMAutomation._IADElementEvents\0\0"),
+    ComSourceInterfaces("torneTec.TAMAutomation._IADTupleEvents\0torneTec.TAMAutomation._IADElementEvents\0\0"),
     Guid("DCCDA2C6-6FC5-4B93-B90E-B3890E525A60"),
     TypeLibType(TypeLibTypeFlags.FCanCreate)
     ]

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using torneTec.TAMAutomation;
 using Xunit;
 
@@ -77,6 +80,17 @@ namespace Interop.Tests
 
             ((IDisposable)events).Dispose();
             Assert.Empty(point.Sinks);
+        }
+
+        [Fact]
+        public void EverySourceInterfaceACoclassNamesIsInTheAssembly()
+        {
+            Assembly assembly = typeof(_IADElementEvents).Assembly;
+            IEnumerable<string> unresolved = assembly.GetTypes()
+                .SelectMany(type => type.GetCustomAttributes<ComSourceInterfacesAttribute>())
+                .SelectMany(sources => sources.Value.Split(new[] { '\0' }, StringSplitOptions.RemoveEmptyEntries))
+                .Where(name => assembly.GetType(name) == null);
+            Assert.Empty(unresolved);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace torneTec.TAMAutomation {
     [TypeLibType(((short)(2)))]
     [ComImport()]
     [Guid("BC34A18F-41F1-4239-998E-9729043FE855")]
-    [ComSourceInterfaces("torneTec.TAMAutomation._IADRemoteCalibrationCOMEvents\0dSPACE." +
+    [ComSourceInterfaces("torneTec.TAMAutomation._IADRemoteCalibrationCOMEvents\0torneTec." +
         "TAMAutomation._IADElementEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AUDMC3ProjectClass : IADMC3Project, AUDMC3Project, _IADRemoteCalibrationCOMEvents_Event, _IADElementEvents_Event {
@@ -25,7 +25,7 @@ namespace torneTec.TAMAutomation {
     [TypeLibType(((short)(2)))]
     [ComImport()]
     [Guid("8E39FD2E-E99F-4205-AEB5-0F5D57982633")]
-    [ComSourceInterfaces("torneTec.TAMAutomation._IADRemoteCalibrationCOMEvents\0dSPACE." +
+    [ComSourceInterfaces("torneTec.TAMAutomation._IADRemoteCalibrationCOMEvents\0torneTec." +
         "TAMAutomation._IADElementEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AUDMC3SystemClass : IADMC3System, AUDMC3System, _IADRemoteCalibrationCOMEvents_Event, _IADElementEvents_Event {
@@ -44,7 +44,7 @@ namespace torneTec.TAMAutomation {
     [TypeLibType(((short)(2)))]
     [ComImport()]
     [Guid("B0185D16-089A-4738-A66A-5C309F6F8CAC")]
-    [ComSourceInterfaces("torneTec.TAMAutomation._IADMatlabEvents\0dSPACE.TAMAutomation._IAD" +
+    [ComSourceInterfaces("torneTec.TAMAutomation._IADMatlabEvents\0torneTec.TAMAutomation._IAD" +
         "ElementEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AUDMatlabClass : IADMatlab, AUDMatlab, _IADMatlabEvents_Event, _IADElementEvents_Event {

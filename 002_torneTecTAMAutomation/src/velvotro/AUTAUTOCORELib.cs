@@ -336,7 +336,7 @@ namespace torneTec.TAMAutomation
 		ComImport,
 		Guid("E8C01498-DCD2-4EAE-81DC-C529D6515B23"),
 		ClassInterface(ClassInterfaceType.None),
-		ComSourceInterfaces("torneTec.TAMAutomation._IADSignalEvents\0dSPACE.TAMAutomation._IADElementEvents\0\0"),
+		ComSourceInterfaces("torneTec.TAMAutomation._IADSignalEvents\0torneTec.TAMAutomation._IADElementEvents\0\0"),
 		TypeLibType(TypeLibTypeFlags.FCanCreate)
 	]
 	public class AUDSignalClass : IADSignal,AUDSignal,_IADSignalEvents_Event,_IADElementEvents_Event
