@@ -251,6 +251,38 @@ namespace DSOffSimPlatform.Tests
         }
 
         [Fact]
+        public void SeekerRefreshRegistersEachRecentHardwareEntry()
+        {
+            var host = new FeatureManager();
+            var platforms = host.PlatformObjectManager;
+            platforms.PlatformRegisterInfoServer.AddRegisterInfo(new IPlatformRegisterInfo[]
+            {
+                new PlatformRegisterInfo { IPAddress = "127.0.0.1", PlatformType = "RTHWDriverProxy", Active = true },
+                new PlatformRegisterInfo { IPAddress = "127.0.0.2", PlatformType = "RTHWDriverProxy", Active = true }
+            }, false);
+            Func<DSOffSimPlatformSeeker> seeker = () =>
+            {
+                var created = new DSOffSimPlatformSeeker(PlatformType.RTHWDriverProxy, "VEOS", platforms, "seeker");
+                created.Create(host, null);
+                return created;
+            };
+            Func<string> proxies = () => string.Join(" ", platforms.Platforms.OfType<DriverProxyPlatform>().Select(po => po.RegisterInfo.IPAddress));
+
+            seeker().RefreshInterfaceConnection(false, null);
+            Assert.Equal("127.0.0.1 127.0.0.2", proxies());
+            // a new seeker replaces the unused driver at 127.0.0.1
+            seeker().RefreshInterfaceConnection(false, null);
+            Assert.Equal("127.0.0.2 127.0.0.1 127.0.0.2", proxies());
+        }
+
+        [Fact]
+        public void ConnectionSettingsDeliverTheDevicesSerialNumber()
+        {
+            m_platform.SetDevicePropertyValue("SerialNumber", "4711");
+            Assert.Equal("4711", m_automation.ConnectionSettings.SerialNumber);
+        }
+
+        [Fact]
         public void DevicePropertyChangesNotifyTheirGridProperties()
         {
             var platformChanges = new List<string>();

@@ -333,6 +333,7 @@ namespace torneTec.PlatformObjects
                 // check if the serial is a numeric value, if not, it means that the serial number is actually the host name which is masked out on webunit connections
                 if (int.TryParse(serial, out number) == true)
                 {                    
+                    serialRet = serial;
                     return serialRet;
                 }
                 else

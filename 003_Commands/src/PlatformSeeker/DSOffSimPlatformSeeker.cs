@@ -245,10 +245,10 @@ namespace torneTec.PlatformObjects
 
                 if (driver.PoExperimentName == "")
                 {
-                    m_POM.DestroyPlatform(driver.PoName);
+                    POM.DestroyPlatform(driver.PoName);
                     foreach (IPlatformRegisterInfo regInfo in recentHardwareItems)
                     {
-                        IPlatformRegisterInfo reg = recentHardwareItems.First();
+                        IPlatformRegisterInfo reg = regInfo;
                         bool active = reg.Active;
                         if (active == true)
                         {
@@ -274,7 +274,7 @@ namespace torneTec.PlatformObjects
             {
                 foreach (var regInfo in recentHardwareItems)
                 {
-                    var info = recentHardwareItems.First();
+                    var info = regInfo;
                     var active = info.Active;
                     if (active == true)
                     {
