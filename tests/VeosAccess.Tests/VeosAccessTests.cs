@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using torneTec.Veos.Common.Components.VeosAccess;
 using torneTec.Veos.Common.Libraries.VeosTypes;
 using torneTec.Veos.Common.Libraries.WcfTypes;
@@ -181,6 +183,46 @@ namespace VeosAccess.Tests
             Assert.True(kernel.Veos.IsConnected);
             Assert.Single(ServerProcesses());
             Assert.Equal(SimulatorState.NotInitialized, Simulation.State);
+        }
+
+        [Fact]
+        public void AMalformedInstallationDescriptionLeavesTheKernelToBeFoundAndStarted()
+        {
+            var broken = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(ServerPath)), "broken.skv");
+            File.WriteAllText(broken, "<SimulatorKernelInstallationDescription");
+            try
+            {
+                Assert.True(kernel.Veos.IsConnected);
+                kernel.Veos.Disconnect(true);
+                WaitFor(() => ServerProcesses().Length == 0);
+                kernel.Veos.Connect();
+                Assert.Single(ServerProcesses());
+            }
+            finally
+            {
+                File.Delete(broken);
+            }
+        }
+
+        [Fact]
+        public void ConnectFailsWhenTheKernelNeverAcceptsTheClient()
+        {
+            kernel.Veos.Disconnect(false);
+            var address = Environment.GetEnvironmentVariable(VeosClient<ISimulatorKernelService>.AddressVariable);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var unusedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Environment.SetEnvironmentVariable(VeosClient<ISimulatorKernelService>.AddressVariable, "net.tcp://localhost:" + unusedPort + "/OffSimSimulatorKernel");
+            try
+            {
+                Assert.Throws<VeosConnectionException>(() => kernel.Veos.Connect());
+                Assert.False(kernel.Veos.IsConnected);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable(VeosClient<ISimulatorKernelService>.AddressVariable, address);
+            }
         }
 
         [Fact]

@@ -63,7 +63,7 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
 
                     ServerAccess.Instance.StartServer();
 
-                    TryManyTimes(
+                    var success = TryManyTimes(
                         () =>
                         {
                             try
@@ -79,6 +79,10 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
                             }
                         }
                         );
+                    if (!success)
+                    {
+                        throw new VeosConnectionException("Failed to connect to SimulatorKernelServer");
+                    }
 
                     SimulatorKernelService.ChannelClosed += OnConnectionLost;
                 }

@@ -191,13 +191,13 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
                     {
                         var xmlFile = new XmlDocument();
                         xmlFile.XmlResolver = null;
-                        xmlFile.Load(skvFile);
 
                         XmlNamespaceManager xmlnsManager = new XmlNamespaceManager(xmlFile.NameTable);
                         xmlnsManager.AddNamespace("Skv", "http://www.tornetec.de/SimulatorKernelInstallationSchema/1.0.0");
 
                         try
                         {
+                            xmlFile.Load(skvFile);
                             var path = xmlFile.SelectSingleNode("/Skv:SimulatorKernelInstallationDescription/Skv:SimulatorKernelInstallationSettings/Skv:InstallationPath", xmlnsManager).InnerText;
                             var name = xmlFile.SelectSingleNode("/Skv:SimulatorKernelInstallationDescription/Skv:SimulatorKernelInstallationVersionInfo/Skv:Name", xmlnsManager).InnerText;
                             var version = xmlFile.SelectSingleNode("/Skv:SimulatorKernelInstallationDescription/Skv:SimulatorKernelInstallationVersionInfo/Skv:Version", xmlnsManager).InnerText;
