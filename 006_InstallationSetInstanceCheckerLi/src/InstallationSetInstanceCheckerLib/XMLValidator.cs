@@ -32,12 +32,20 @@ namespace torneTec.InstallationSetInstanceCheckerLib
                 //load the schema
                 XmlReaderSettings validationSettings = new XmlReaderSettings();
                 validationSettings.ValidationType = ValidationType.Schema;
+                validationSettings.ValidationFlags |= XmlSchemaValidationFlags.ReportValidationWarnings;
                 validationSettings.ValidationEventHandler += ValidationEventHandler;
                 validationSettings.Schemas.Add(null, schemaReader);
                 XmlReader validationReader = XmlReader.Create(new StringReader(xmlContent), validationSettings);
 
                 //validate xml document
-                while (validationReader.Read()) { }
+                try
+                {
+                    while (validationReader.Read()) { }
+                }
+                catch (XmlException e)
+                {
+                    validationErrors.Add(e.Message);
+                }
 
                 schemaReader.Close();
                 validationReader.Close();
