@@ -81,7 +81,7 @@ namespace torneTec.AutomationDeskFrameAutomationLib
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pICP = null;
             Guid g = new Guid(new byte[16] { 0xed, 0x1b, 0x68, 0x90, 0xae, 0x20, 0x7c, 0x49, 0xb9, 0x70, 0x3f, 0x31, 0xd7, 0x00, 0xdf, 0x2a });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out pICP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pICP;
+            m_ConnectionPoint = pICP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -97,10 +97,10 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                     }
                     _ApplicationEvents_SinkHelper eventSink = new _ApplicationEvents_SinkHelper();
                     int cookie = 0;
-                    m_ConnectionPoint.Advise((object)eventSink, out cookie);
+                    m_ConnectionPoint.Advise(eventSink, out cookie);
                     eventSink.m_dwCookie = cookie;
                     eventSink.m_StartedDelegate = value;
-                    m_aEventSinkHelpers.Add((object)eventSink);
+                    m_aEventSinkHelpers.Add(eventSink);
                 }
             }
             remove
@@ -110,18 +110,18 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                     if (m_aEventSinkHelpers != null)
                     {
                         int aSinkHelpersSize = m_aEventSinkHelpers.Count;
-                        int aSinkzaehler = 0;
-                        for (; aSinkzaehler < aSinkHelpersSize; aSinkzaehler++)
+                        int aSinkIndex = 0;
+                        for (; aSinkIndex < aSinkHelpersSize; aSinkIndex++)
                         {
-                            _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkzaehler];
+                            _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
 
                             if ((aSinkHelper.m_StartedDelegate != null) && (aSinkHelper.m_StartedDelegate.Equals(value) == true))
                             {
-                                m_aEventSinkHelpers.RemoveAt(aSinkzaehler);
+                                m_aEventSinkHelpers.RemoveAt(aSinkIndex);
                                 m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
                                 if (aSinkHelpersSize == 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -145,10 +145,10 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                     }
                     _ApplicationEvents_SinkHelper eventSink = new _ApplicationEvents_SinkHelper();
                     int cookie = 0;
-                    m_ConnectionPoint.Advise((object)eventSink, out cookie);
+                    m_ConnectionPoint.Advise(eventSink, out cookie);
                     eventSink.m_dwCookie = cookie;
                     eventSink.m_QuittingDelegate = value;
-                    m_aEventSinkHelpers.Add((object)eventSink);
+                    m_aEventSinkHelpers.Add(eventSink);
                 }
             }
             remove
@@ -158,18 +158,18 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                     if (m_aEventSinkHelpers != null)
                     {
                         int aSinkHelpersSize = m_aEventSinkHelpers.Count;
-                        int aSinkzaehler = 0;
-                        for (; aSinkzaehler < aSinkHelpersSize; aSinkzaehler++)
+                        int aSinkIndex = 0;
+                        for (; aSinkIndex < aSinkHelpersSize; aSinkIndex++)
                         {
-                            _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkzaehler];
+                            _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
 
                             if ((aSinkHelper.m_QuittingDelegate != null) && (aSinkHelper.m_QuittingDelegate.Equals(value) == true))
                             {
-                                m_aEventSinkHelpers.RemoveAt(aSinkzaehler);
+                                m_aEventSinkHelpers.RemoveAt(aSinkIndex);
                                 m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
                                 if (aSinkHelpersSize == 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -193,10 +193,10 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                     }
                     _ApplicationEvents_SinkHelper eventSink = new _ApplicationEvents_SinkHelper();
                     int cookie = 0;
-                    m_ConnectionPoint.Advise((object)eventSink, out cookie);
+                    m_ConnectionPoint.Advise(eventSink, out cookie);
                     eventSink.m_dwCookie = cookie;
                     eventSink.m_ClosingMultipleDocumentsDelegate = value;
-                    m_aEventSinkHelpers.Add((object)eventSink);
+                    m_aEventSinkHelpers.Add(eventSink);
                 }
             }
             remove
@@ -206,18 +206,18 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                     if (m_aEventSinkHelpers != null)
                     {
                         int aSinkHelpersSize = m_aEventSinkHelpers.Count;
-                        int aSinkzaehler = 0;
-                        for (; aSinkzaehler < aSinkHelpersSize; aSinkzaehler++)
+                        int aSinkIndex = 0;
+                        for (; aSinkIndex < aSinkHelpersSize; aSinkIndex++)
                         {
-                            _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkzaehler];
+                            _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
 
                             if ((aSinkHelper.m_ClosingMultipleDocumentsDelegate != null) && (aSinkHelper.m_ClosingMultipleDocumentsDelegate.Equals(value) == true))
                             {
-                                m_aEventSinkHelpers.RemoveAt(aSinkzaehler);
+                                m_aEventSinkHelpers.RemoveAt(aSinkIndex);
                                 m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
                                 if (aSinkHelpersSize == 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -241,10 +241,10 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                     }
                     _ApplicationEvents_SinkHelper eventSink = new _ApplicationEvents_SinkHelper();
                     int cookie = 0;
-                    m_ConnectionPoint.Advise((object)eventSink, out cookie);
+                    m_ConnectionPoint.Advise(eventSink, out cookie);
                     eventSink.m_dwCookie = cookie;
                     eventSink.m_ClosedMultipleDocumentsDelegate = value;
-                    m_aEventSinkHelpers.Add((object)eventSink);
+                    m_aEventSinkHelpers.Add(eventSink);
                 }
             }
             remove
@@ -254,18 +254,18 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                     if (m_aEventSinkHelpers != null)
                     {
                         int aSinkHelpersSize = m_aEventSinkHelpers.Count;
-                        int aSinkzaehler = 0;
-                        for (; aSinkzaehler < aSinkHelpersSize; aSinkzaehler++)
+                        int aSinkIndex = 0;
+                        for (; aSinkIndex < aSinkHelpersSize; aSinkIndex++)
                         {
-                            _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkzaehler];
+                            _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
 
                             if ((aSinkHelper.m_ClosedMultipleDocumentsDelegate != null) && (aSinkHelper.m_ClosedMultipleDocumentsDelegate.Equals(value) == true))
                             {
-                                m_aEventSinkHelpers.RemoveAt(aSinkzaehler);
+                                m_aEventSinkHelpers.RemoveAt(aSinkIndex);
                                 m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
                                 if (aSinkHelpersSize == 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -289,10 +289,10 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                     }
                     _ApplicationEvents_SinkHelper eventSink = new _ApplicationEvents_SinkHelper();
                     int cookie = 0;
-                    m_ConnectionPoint.Advise((object)eventSink, out cookie);
+                    m_ConnectionPoint.Advise(eventSink, out cookie);
                     eventSink.m_dwCookie = cookie;
                     eventSink.m_WindowPosChangedDelegate = value;
-                    m_aEventSinkHelpers.Add((object)eventSink);
+                    m_aEventSinkHelpers.Add(eventSink);
                 }
             }
             remove
@@ -302,17 +302,17 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                     if (m_aEventSinkHelpers != null)
                     {
                         int aSinkHelpersSize = m_aEventSinkHelpers.Count;
-                        int aSinkzaehler = 0;
-                        for (; aSinkzaehler < aSinkHelpersSize; aSinkzaehler++)
+                        int aSinkIndex = 0;
+                        for (; aSinkIndex < aSinkHelpersSize; aSinkIndex++)
                         {
-                            _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkzaehler];
+                            _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
                             if ((aSinkHelper.m_WindowPosChangedDelegate != null) && (aSinkHelper.m_WindowPosChangedDelegate.Equals(value) == true))
                             {
-                                m_aEventSinkHelpers.RemoveAt(aSinkzaehler);
+                                m_aEventSinkHelpers.RemoveAt(aSinkIndex);
                                 m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
                                 if (aSinkHelpersSize == 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -337,14 +337,14 @@ namespace torneTec.AutomationDeskFrameAutomationLib
                 if (m_ConnectionPoint != null)
                 {
                     int aSinkHelpersSize = m_aEventSinkHelpers.Count;
-                    int aSinkzaehler = 0;
-                    for (; aSinkzaehler < aSinkHelpersSize; aSinkzaehler++)
+                    int aSinkIndex = 0;
+                    for (; aSinkIndex < aSinkHelpersSize; aSinkIndex++)
                     {
-                        _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkzaehler];
+                        _ApplicationEvents_SinkHelper aSinkHelper = (_ApplicationEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
                         m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
                     }
                     m_aEventSinkHelpers.Clear();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                 }
             }
             catch (Exception)
