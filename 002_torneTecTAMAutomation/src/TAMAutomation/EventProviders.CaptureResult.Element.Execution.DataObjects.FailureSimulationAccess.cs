@@ -43,7 +43,7 @@ namespace torneTec.TAMAutomation
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnValueChanged(_IADCaptureResultEvents_OnValueChangedEventHandler x)
+        public void add_OnValueChanged(_IADCaptureResultEvents_OnValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -56,7 +56,7 @@ namespace torneTec.TAMAutomation
                 _IADCaptureResultEvents_SinkHelper sinkHelper = new _IADCaptureResultEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnValueChangedDelegate = x;
+                sinkHelper.m_OnValueChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -65,7 +65,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnValueChanged(_IADCaptureResultEvents_OnValueChangedEventHandler x)
+        public void remove_OnValueChanged(_IADCaptureResultEvents_OnValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -76,7 +76,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADCaptureResultEvents_SinkHelper sinkHelper = (_IADCaptureResultEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnValueChangedDelegate != null && sinkHelper.m_OnValueChangedDelegate.Equals(x))
+                        if (sinkHelper.m_OnValueChangedDelegate != null && sinkHelper.m_OnValueChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -97,7 +97,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void add_OnAdd(_IADCaptureResultEvents_OnAddEventHandler x)
+        public void add_OnAdd(_IADCaptureResultEvents_OnAddEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -110,7 +110,7 @@ namespace torneTec.TAMAutomation
                 _IADCaptureResultEvents_SinkHelper sinkHelper = new _IADCaptureResultEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnAddDelegate = x;
+                sinkHelper.m_OnAddDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -119,7 +119,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnAdd(_IADCaptureResultEvents_OnAddEventHandler x)
+        public void remove_OnAdd(_IADCaptureResultEvents_OnAddEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -130,7 +130,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADCaptureResultEvents_SinkHelper sinkHelper = (_IADCaptureResultEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnAddDelegate != null && sinkHelper.m_OnAddDelegate.Equals(x))
+                        if (sinkHelper.m_OnAddDelegate != null && sinkHelper.m_OnAddDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -151,7 +151,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void add_OnRemove(_IADCaptureResultEvents_OnRemoveEventHandler x)
+        public void add_OnRemove(_IADCaptureResultEvents_OnRemoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -164,7 +164,7 @@ namespace torneTec.TAMAutomation
                 _IADCaptureResultEvents_SinkHelper sinkHelper = new _IADCaptureResultEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnRemoveDelegate = x;
+                sinkHelper.m_OnRemoveDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -173,7 +173,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnRemove(_IADCaptureResultEvents_OnRemoveEventHandler x)
+        public void remove_OnRemove(_IADCaptureResultEvents_OnRemoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -184,7 +184,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADCaptureResultEvents_SinkHelper sinkHelper = (_IADCaptureResultEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnRemoveDelegate != null && sinkHelper.m_OnRemoveDelegate.Equals(x))
+                        if (sinkHelper.m_OnRemoveDelegate != null && sinkHelper.m_OnRemoveDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -205,9 +205,9 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public _IADCaptureResultEvents_EventProvider(object pointContainer_)
+        public _IADCaptureResultEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer_;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         public void Dispose()
@@ -276,7 +276,7 @@ namespace torneTec.TAMAutomation
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnModified(_IADElementEvents_OnModifiedEventHandler x)
+        public void add_OnModified(_IADElementEvents_OnModifiedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -289,7 +289,7 @@ namespace torneTec.TAMAutomation
                 _IADElementEvents_SinkHelper sinkHelper = new _IADElementEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnModifiedDelegate = x;
+                sinkHelper.m_OnModifiedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -298,7 +298,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnModified(_IADElementEvents_OnModifiedEventHandler x)
+        public void remove_OnModified(_IADElementEvents_OnModifiedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -309,7 +309,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADElementEvents_SinkHelper sinkHelper = (_IADElementEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnModifiedDelegate != null && sinkHelper.m_OnModifiedDelegate.Equals(x))
+                        if (sinkHelper.m_OnModifiedDelegate != null && sinkHelper.m_OnModifiedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -330,9 +330,9 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public _IADElementEvents_EventProvider(object pointContainer_)
+        public _IADElementEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer_;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         public void Dispose()
@@ -401,7 +401,7 @@ namespace torneTec.TAMAutomation
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_ShouldExecutionBeStopped(_IADExecutionEvents_ShouldExecutionBeStoppedEventHandler x)
+        public void add_ShouldExecutionBeStopped(_IADExecutionEvents_ShouldExecutionBeStoppedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -414,7 +414,7 @@ namespace torneTec.TAMAutomation
                 _IADExecutionEvents_SinkHelper sinkHelper = new _IADExecutionEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_ShouldExecutionBeStoppedDelegate = x;
+                sinkHelper.m_ShouldExecutionBeStoppedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -423,7 +423,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_ShouldExecutionBeStopped(_IADExecutionEvents_ShouldExecutionBeStoppedEventHandler x)
+        public void remove_ShouldExecutionBeStopped(_IADExecutionEvents_ShouldExecutionBeStoppedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -434,7 +434,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADExecutionEvents_SinkHelper sinkHelper = (_IADExecutionEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_ShouldExecutionBeStoppedDelegate != null && sinkHelper.m_ShouldExecutionBeStoppedDelegate.Equals(x))
+                        if (sinkHelper.m_ShouldExecutionBeStoppedDelegate != null && sinkHelper.m_ShouldExecutionBeStoppedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -455,9 +455,9 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public _IADExecutionEvents_EventProvider(object pointContainer_)
+        public _IADExecutionEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer_;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         public void Dispose()
@@ -538,7 +538,7 @@ namespace torneTec.TAMAutomation
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnAdd(_IADDataObjectsEvents_OnAddEventHandler x)
+        public void add_OnAdd(_IADDataObjectsEvents_OnAddEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -551,7 +551,7 @@ namespace torneTec.TAMAutomation
                 _IADDataObjectsEvents_SinkHelper sinkHelper = new _IADDataObjectsEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnAddDelegate = x;
+                sinkHelper.m_OnAddDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -560,7 +560,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnAdd(_IADDataObjectsEvents_OnAddEventHandler x)
+        public void remove_OnAdd(_IADDataObjectsEvents_OnAddEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -571,7 +571,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADDataObjectsEvents_SinkHelper sinkHelper = (_IADDataObjectsEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnAddDelegate != null && sinkHelper.m_OnAddDelegate.Equals(x))
+                        if (sinkHelper.m_OnAddDelegate != null && sinkHelper.m_OnAddDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -592,7 +592,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void add_OnRemove(_IADDataObjectsEvents_OnRemoveEventHandler x)
+        public void add_OnRemove(_IADDataObjectsEvents_OnRemoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -605,7 +605,7 @@ namespace torneTec.TAMAutomation
                 _IADDataObjectsEvents_SinkHelper sinkHelper = new _IADDataObjectsEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnRemoveDelegate = x;
+                sinkHelper.m_OnRemoveDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -614,7 +614,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnRemove(_IADDataObjectsEvents_OnRemoveEventHandler x)
+        public void remove_OnRemove(_IADDataObjectsEvents_OnRemoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -625,7 +625,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADDataObjectsEvents_SinkHelper sinkHelper = (_IADDataObjectsEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnRemoveDelegate != null && sinkHelper.m_OnRemoveDelegate.Equals(x))
+                        if (sinkHelper.m_OnRemoveDelegate != null && sinkHelper.m_OnRemoveDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -646,9 +646,9 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public _IADDataObjectsEvents_EventProvider(object pointContainer_)
+        public _IADDataObjectsEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer_;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         public void Dispose()
@@ -717,7 +717,7 @@ namespace torneTec.TAMAutomation
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnValueChanged(_IADFailureSimulationAccessEvents_OnValueChangedEventHandler x)
+        public void add_OnValueChanged(_IADFailureSimulationAccessEvents_OnValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -730,7 +730,7 @@ namespace torneTec.TAMAutomation
                 _IADFailureSimulationAccessEvents_SinkHelper sinkHelper = new _IADFailureSimulationAccessEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnValueChangedDelegate = x;
+                sinkHelper.m_OnValueChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -739,7 +739,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnValueChanged(_IADFailureSimulationAccessEvents_OnValueChangedEventHandler x)
+        public void remove_OnValueChanged(_IADFailureSimulationAccessEvents_OnValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -750,7 +750,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADFailureSimulationAccessEvents_SinkHelper sinkHelper = (_IADFailureSimulationAccessEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnValueChangedDelegate != null && sinkHelper.m_OnValueChangedDelegate.Equals(x))
+                        if (sinkHelper.m_OnValueChangedDelegate != null && sinkHelper.m_OnValueChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -771,9 +771,9 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public _IADFailureSimulationAccessEvents_EventProvider(object pointContainer_)
+        public _IADFailureSimulationAccessEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer_;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         public void Dispose()
