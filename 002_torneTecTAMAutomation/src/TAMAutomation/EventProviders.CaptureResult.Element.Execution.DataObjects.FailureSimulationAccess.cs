@@ -224,11 +224,11 @@ namespace torneTec.TAMAutomation
 
         public int m_dwCookie;
 
-        public void OnModified(string newValue, object timeStamp)
+        public void OnModified(string name, object value)
         {
             if (m_OnModifiedDelegate != null)
             {
-                m_OnModifiedDelegate(newValue, timeStamp);
+                m_OnModifiedDelegate(name, value);
                 return;
             }
         }
@@ -476,11 +476,11 @@ namespace torneTec.TAMAutomation
 
         public int m_dwCookie;
 
-        public void OnAdd(object value, int eventID)
+        public void OnAdd(object value, int index)
         {
             if (m_OnAddDelegate != null)
             {
-                m_OnAddDelegate(value, eventID);
+                m_OnAddDelegate(value, index);
                 return;
             }
         }
@@ -803,20 +803,20 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void OnAdd(int itemNumberID, object newValue)
+        public void OnAdd(int index, object item)
         {
             if (m_OnAddDelegate != null)
             {
-                m_OnAddDelegate(itemNumberID, newValue);
+                m_OnAddDelegate(index, item);
                 return;
             }
         }
 
-        public void OnRemove(int itemNumberID, object newValue)
+        public void OnRemove(int index, object item)
         {
             if (m_OnRemoveDelegate != null)
             {
-                m_OnRemoveDelegate(itemNumberID, newValue);
+                m_OnRemoveDelegate(index, item);
                 return;
             }
         }
