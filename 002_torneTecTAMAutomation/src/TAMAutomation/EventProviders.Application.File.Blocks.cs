@@ -16,7 +16,7 @@ namespace torneTec.TAMAutomation
 		{
 			IConnectionPoint connectionPoint = null;
 			Guid id = new Guid(new byte[] { 
-				(byte) 0xa5, (byte) 0xbc, (byte) 0xf9, (byte) 0x13, (byte) 0x52, (byte) 110, (byte) 0x2a, (byte) 0x4a, (byte) 0xb6, (byte) 0x1f, (byte) 0x60, (byte) 0xe2, (byte) 0xca, (byte) 40, (byte) 0xb1, (byte) 1
+				0xa5, 0xbc, 0xf9, 0x13, 0x52, 110, 0x2a, 0x4a, 0xb6, 0x1f, 0x60, 0xe2, 0xca, 40, 0xb1, 1
 			 });
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint);
 			this.m_ConnectionPoint = connectionPoint;
@@ -684,7 +684,7 @@ namespace torneTec.TAMAutomation
 		{
 			IConnectionPoint connectionPoint = null;
 			Guid id = new Guid(new byte[] { 
-				(byte) 0xa5, (byte) 0xf4, (byte) 0xa5, (byte) 0xec, (byte) 0xc0, (byte) 0x80, (byte) 0x49, (byte) 0x4d, (byte) 0xa6, (byte) 0x1b, (byte) 0x34, (byte) 3, (byte) 0x81, (byte) 2, (byte) 0x63, (byte) 0x79
+				0xa5, 0xf4, 0xa5, 0xec, 0xc0, 0x80, 0x49, 0x4d, 0xa6, 0x1b, 0x34, 3, 0x81, 2, 0x63, 0x79
 			 });
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint);
 			this.m_ConnectionPoint = connectionPoint;
@@ -803,7 +803,7 @@ namespace torneTec.TAMAutomation
 		{
 			IConnectionPoint connectionPoint = null;
 			Guid id = new Guid(new byte[] { 
-				(byte) 0x25, (byte) 0x5b, (byte) 0x4b, (byte) 0xec, (byte) 0xa8, (byte) 0x71, (byte) 0xed, (byte) 0x45, (byte) 0x98, (byte) 0x1f, (byte) 0x54, (byte) 0x84, (byte) 0xd1, (byte) 0x27, (byte) 0x24, (byte) 0x68
+				0x25, 0x5b, 0x4b, 0xec, 0xa8, 0x71, 0xed, 0x45, 0x98, 0x1f, 0x54, 0x84, 0xd1, 0x27, 0x24, 0x68
 			 });
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint);
 			this.m_ConnectionPoint = connectionPoint;

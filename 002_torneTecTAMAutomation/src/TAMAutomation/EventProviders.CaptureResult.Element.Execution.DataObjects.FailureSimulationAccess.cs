@@ -17,8 +17,7 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid;
-            byte[] array = new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 (byte)250u,
                 (byte)205u,
@@ -36,10 +35,9 @@ namespace torneTec.TAMAutomation
                 (byte)217u,
                 (byte)228u,
                 (byte)171u
-            };
-            guid = new Guid(array);
+            });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -250,8 +248,7 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid;
-            byte[] array = new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 (byte)48u,
                 (byte)195u,
@@ -269,10 +266,9 @@ namespace torneTec.TAMAutomation
                 (byte)65u,
                 (byte)183u,
                 (byte)165u
-            };
-            guid = new Guid(array);
+            });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -375,8 +371,7 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid;
-            byte[] array = new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 (byte)198u,
                 (byte)91u,
@@ -394,10 +389,9 @@ namespace torneTec.TAMAutomation
                 (byte)32u,
                 (byte)250u,
                 (byte)123u
-            };
-            guid = new Guid(array);
+            });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -512,8 +506,7 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid;
-            byte[] array = new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 (byte)35u,
                 (byte)56u,
@@ -531,10 +524,9 @@ namespace torneTec.TAMAutomation
                 (byte)121u,
                 (byte)142u,
                 (byte)167u
-            };
-            guid = new Guid(array);
+            });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -691,8 +683,7 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid;
-            byte[] array = new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 (byte)18u,
                 (byte)59u,
@@ -710,10 +701,9 @@ namespace torneTec.TAMAutomation
                 (byte)64u,
                 (byte)210u,
                 (byte)191u
-            };
-            guid = new Guid(array);
+            });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
