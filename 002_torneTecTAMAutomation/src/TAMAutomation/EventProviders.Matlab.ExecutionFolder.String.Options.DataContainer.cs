@@ -37,8 +37,8 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-            System.Guid g = new System.Guid(new byte[] { 211, 34, 27, 175, 11, 165, 40, 76, 186, 180, 124, 52, 137, 196, 115, 247 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
+            System.Guid iid = new System.Guid(new byte[] { 211, 34, 27, 175, 11, 165, 40, 76, 186, 180, 124, 52, 137, 196, 115, 247 });
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
             m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
@@ -165,8 +165,8 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-            System.Guid g = new System.Guid(new byte[] { 112, 131, 57, 21, 217, 204, 160, 69, 130, 33, 19, 192, 9, 72, 98, 53 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
+            System.Guid iid = new System.Guid(new byte[] { 112, 131, 57, 21, 217, 204, 160, 69, 130, 33, 19, 192, 9, 72, 98, 53 });
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
             m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
@@ -371,8 +371,8 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-            System.Guid g = new System.Guid(new byte[] { 192, 255, 203, 178, 223, 63, 239, 72, 190, 233, 186, 166, 64, 140, 3, 10 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
+            System.Guid iid = new System.Guid(new byte[] { 192, 255, 203, 178, 223, 63, 239, 72, 190, 233, 186, 166, 64, 140, 3, 10 });
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
             m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
@@ -463,8 +463,8 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-            System.Guid g = new System.Guid(new byte[] { 103, 237, 112, 148, 20, 13, 29, 76, 150, 52, 169, 194, 10, 203, 88, 235 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
+            System.Guid iid = new System.Guid(new byte[] { 103, 237, 112, 148, 20, 13, 29, 76, 150, 52, 169, 194, 10, 203, 88, 235 });
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
             m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
@@ -504,8 +504,8 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-            System.Guid g = new System.Guid(new byte[] { 124, 220, 85, 56, 29, 111, 225, 75, 147, 76, 50, 213, 61, 52, 154, 230 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
+            System.Guid iid = new System.Guid(new byte[] { 124, 220, 85, 56, 29, 111, 225, 75, 147, 76, 50, 213, 61, 52, 154, 230 });
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
             m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
