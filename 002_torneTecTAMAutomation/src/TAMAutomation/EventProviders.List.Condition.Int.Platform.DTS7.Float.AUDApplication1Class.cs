@@ -139,7 +139,7 @@ namespace torneTec.TAMAutomation
             {
                 if (m_ConnectionPoint == null) Init();
                 _IADListEvents_SinkHelper eventSinkHelper = new _IADListEvents_SinkHelper();
-                int cookie = new int();
+                int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnValueChangedDelegate = eventSink;
@@ -190,7 +190,7 @@ namespace torneTec.TAMAutomation
             {
                 if (m_ConnectionPoint == null) Init();
                 _IADListEvents_SinkHelper eventSinkHelper = new _IADListEvents_SinkHelper();
-                int cookie = new int();
+                int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnAddDelegate = eventSink;
@@ -241,7 +241,7 @@ namespace torneTec.TAMAutomation
             {
                 if (m_ConnectionPoint == null) Init();
                 _IADListEvents_SinkHelper eventSinkHelper = new _IADListEvents_SinkHelper();
-                int cookie = new int();
+                int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnRemoveDelegate = eventSink;
@@ -321,7 +321,7 @@ namespace torneTec.TAMAutomation
             {
                 if (m_ConnectionPoint == null) Init();
                 _IADConditionEvents_SinkHelper eventSinkHelper = new _IADConditionEvents_SinkHelper();
-                int cookie = new int();
+                int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnValueChangedDelegate = eventSink;
@@ -401,7 +401,7 @@ namespace torneTec.TAMAutomation
             {
                 if (m_ConnectionPoint == null) Init();
                 _IADIntEvents_SinkHelper eventSinkHelper = new _IADIntEvents_SinkHelper();
-                int cookie = new int();
+                int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnValueChangedDelegate = eventSink;
@@ -481,7 +481,7 @@ namespace torneTec.TAMAutomation
             {
                 if (m_ConnectionPoint == null) Init();
                 _IADPlatformEvents_SinkHelper eventSinkHelper = new _IADPlatformEvents_SinkHelper();
-                int cookie = new int();
+                int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnValueChangedDelegate = eventSink;
@@ -561,7 +561,7 @@ namespace torneTec.TAMAutomation
             {
                 if (m_ConnectionPoint == null) Init();
                 _IADDTS7Events_SinkHelper eventSinkHelper = new _IADDTS7Events_SinkHelper();
-                int cookie = new int();
+                int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnValueChangedDelegate = eventSink;
@@ -641,7 +641,7 @@ namespace torneTec.TAMAutomation
             {
                 if (m_ConnectionPoint == null) Init();
                 _IADFloatEvents_SinkHelper eventSinkHelper = new _IADFloatEvents_SinkHelper();
-                int cookie = new int();
+                int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnValueChangedDelegate = eventSink;
