@@ -1,4 +1,3 @@
-using torneTec.TAMAutomation;
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;

@@ -6,7 +6,6 @@ namespace torneTec.TAMAutomation
     using System.Threading;
 
     using System.Runtime.InteropServices.ComTypes;
-    using torneTec.TAMAutomation;
 
     internal sealed partial class _IADColorEvents_EventProvider :
         _IADColorEvents_Event, global::System.IDisposable
