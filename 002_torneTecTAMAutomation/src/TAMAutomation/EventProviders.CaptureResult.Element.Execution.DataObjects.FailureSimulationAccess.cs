@@ -1,4 +1,3 @@
-using torneTec.TAMAutomation;
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
@@ -17,8 +16,7 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid;
-            byte[] array = new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 (byte)250u,
                 (byte)205u,
@@ -36,14 +34,13 @@ namespace torneTec.TAMAutomation
                 (byte)217u,
                 (byte)228u,
                 (byte)171u
-            };
-            guid = new Guid(array);
+            });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnValueChanged(_IADCaptureResultEvents_OnValueChangedEventHandler x)
+        public void add_OnValueChanged(_IADCaptureResultEvents_OnValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -56,7 +53,7 @@ namespace torneTec.TAMAutomation
                 _IADCaptureResultEvents_SinkHelper sinkHelper = new _IADCaptureResultEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnValueChangedDelegate = x;
+                sinkHelper.m_OnValueChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -65,7 +62,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnValueChanged(_IADCaptureResultEvents_OnValueChangedEventHandler x)
+        public void remove_OnValueChanged(_IADCaptureResultEvents_OnValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -76,7 +73,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADCaptureResultEvents_SinkHelper sinkHelper = (_IADCaptureResultEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnValueChangedDelegate != null && sinkHelper.m_OnValueChangedDelegate.Equals(x))
+                        if (sinkHelper.m_OnValueChangedDelegate != null && sinkHelper.m_OnValueChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -97,7 +94,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void add_OnAdd(_IADCaptureResultEvents_OnAddEventHandler x)
+        public void add_OnAdd(_IADCaptureResultEvents_OnAddEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -110,7 +107,7 @@ namespace torneTec.TAMAutomation
                 _IADCaptureResultEvents_SinkHelper sinkHelper = new _IADCaptureResultEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnAddDelegate = x;
+                sinkHelper.m_OnAddDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -119,7 +116,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnAdd(_IADCaptureResultEvents_OnAddEventHandler x)
+        public void remove_OnAdd(_IADCaptureResultEvents_OnAddEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -130,7 +127,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADCaptureResultEvents_SinkHelper sinkHelper = (_IADCaptureResultEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnAddDelegate != null && sinkHelper.m_OnAddDelegate.Equals(x))
+                        if (sinkHelper.m_OnAddDelegate != null && sinkHelper.m_OnAddDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -151,7 +148,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void add_OnRemove(_IADCaptureResultEvents_OnRemoveEventHandler x)
+        public void add_OnRemove(_IADCaptureResultEvents_OnRemoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -164,7 +161,7 @@ namespace torneTec.TAMAutomation
                 _IADCaptureResultEvents_SinkHelper sinkHelper = new _IADCaptureResultEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnRemoveDelegate = x;
+                sinkHelper.m_OnRemoveDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -173,7 +170,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnRemove(_IADCaptureResultEvents_OnRemoveEventHandler x)
+        public void remove_OnRemove(_IADCaptureResultEvents_OnRemoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -184,7 +181,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADCaptureResultEvents_SinkHelper sinkHelper = (_IADCaptureResultEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnRemoveDelegate != null && sinkHelper.m_OnRemoveDelegate.Equals(x))
+                        if (sinkHelper.m_OnRemoveDelegate != null && sinkHelper.m_OnRemoveDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -205,9 +202,9 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public _IADCaptureResultEvents_EventProvider(object pointContainer_)
+        public _IADCaptureResultEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer_;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         public void Dispose()
@@ -224,11 +221,11 @@ namespace torneTec.TAMAutomation
 
         public int m_dwCookie;
 
-        public void OnModified(string newValue, object timeStamp)
+        public void OnModified(string name, object value)
         {
             if (m_OnModifiedDelegate != null)
             {
-                m_OnModifiedDelegate(newValue, timeStamp);
+                m_OnModifiedDelegate(name, value);
                 return;
             }
         }
@@ -250,8 +247,7 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid;
-            byte[] array = new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 (byte)48u,
                 (byte)195u,
@@ -269,14 +265,13 @@ namespace torneTec.TAMAutomation
                 (byte)65u,
                 (byte)183u,
                 (byte)165u
-            };
-            guid = new Guid(array);
+            });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnModified(_IADElementEvents_OnModifiedEventHandler x)
+        public void add_OnModified(_IADElementEvents_OnModifiedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -289,7 +284,7 @@ namespace torneTec.TAMAutomation
                 _IADElementEvents_SinkHelper sinkHelper = new _IADElementEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnModifiedDelegate = x;
+                sinkHelper.m_OnModifiedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -298,7 +293,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnModified(_IADElementEvents_OnModifiedEventHandler x)
+        public void remove_OnModified(_IADElementEvents_OnModifiedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -309,7 +304,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADElementEvents_SinkHelper sinkHelper = (_IADElementEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnModifiedDelegate != null && sinkHelper.m_OnModifiedDelegate.Equals(x))
+                        if (sinkHelper.m_OnModifiedDelegate != null && sinkHelper.m_OnModifiedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -330,9 +325,9 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public _IADElementEvents_EventProvider(object pointContainer_)
+        public _IADElementEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer_;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         public void Dispose()
@@ -375,8 +370,7 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid;
-            byte[] array = new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 (byte)198u,
                 (byte)91u,
@@ -394,14 +388,13 @@ namespace torneTec.TAMAutomation
                 (byte)32u,
                 (byte)250u,
                 (byte)123u
-            };
-            guid = new Guid(array);
+            });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_ShouldExecutionBeStopped(_IADExecutionEvents_ShouldExecutionBeStoppedEventHandler x)
+        public void add_ShouldExecutionBeStopped(_IADExecutionEvents_ShouldExecutionBeStoppedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -414,7 +407,7 @@ namespace torneTec.TAMAutomation
                 _IADExecutionEvents_SinkHelper sinkHelper = new _IADExecutionEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_ShouldExecutionBeStoppedDelegate = x;
+                sinkHelper.m_ShouldExecutionBeStoppedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -423,7 +416,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_ShouldExecutionBeStopped(_IADExecutionEvents_ShouldExecutionBeStoppedEventHandler x)
+        public void remove_ShouldExecutionBeStopped(_IADExecutionEvents_ShouldExecutionBeStoppedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -434,7 +427,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADExecutionEvents_SinkHelper sinkHelper = (_IADExecutionEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_ShouldExecutionBeStoppedDelegate != null && sinkHelper.m_ShouldExecutionBeStoppedDelegate.Equals(x))
+                        if (sinkHelper.m_ShouldExecutionBeStoppedDelegate != null && sinkHelper.m_ShouldExecutionBeStoppedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -455,9 +448,9 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public _IADExecutionEvents_EventProvider(object pointContainer_)
+        public _IADExecutionEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer_;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         public void Dispose()
@@ -476,11 +469,11 @@ namespace torneTec.TAMAutomation
 
         public int m_dwCookie;
 
-        public void OnAdd(object value, int eventID)
+        public void OnAdd(object value, int index)
         {
             if (m_OnAddDelegate != null)
             {
-                m_OnAddDelegate(value, eventID);
+                m_OnAddDelegate(value, index);
                 return;
             }
         }
@@ -512,8 +505,7 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid;
-            byte[] array = new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 (byte)35u,
                 (byte)56u,
@@ -531,14 +523,13 @@ namespace torneTec.TAMAutomation
                 (byte)121u,
                 (byte)142u,
                 (byte)167u
-            };
-            guid = new Guid(array);
+            });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnAdd(_IADDataObjectsEvents_OnAddEventHandler x)
+        public void add_OnAdd(_IADDataObjectsEvents_OnAddEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -551,7 +542,7 @@ namespace torneTec.TAMAutomation
                 _IADDataObjectsEvents_SinkHelper sinkHelper = new _IADDataObjectsEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnAddDelegate = x;
+                sinkHelper.m_OnAddDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -560,7 +551,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnAdd(_IADDataObjectsEvents_OnAddEventHandler x)
+        public void remove_OnAdd(_IADDataObjectsEvents_OnAddEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -571,7 +562,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADDataObjectsEvents_SinkHelper sinkHelper = (_IADDataObjectsEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnAddDelegate != null && sinkHelper.m_OnAddDelegate.Equals(x))
+                        if (sinkHelper.m_OnAddDelegate != null && sinkHelper.m_OnAddDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -592,7 +583,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void add_OnRemove(_IADDataObjectsEvents_OnRemoveEventHandler x)
+        public void add_OnRemove(_IADDataObjectsEvents_OnRemoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -605,7 +596,7 @@ namespace torneTec.TAMAutomation
                 _IADDataObjectsEvents_SinkHelper sinkHelper = new _IADDataObjectsEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnRemoveDelegate = x;
+                sinkHelper.m_OnRemoveDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -614,7 +605,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnRemove(_IADDataObjectsEvents_OnRemoveEventHandler x)
+        public void remove_OnRemove(_IADDataObjectsEvents_OnRemoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -625,7 +616,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADDataObjectsEvents_SinkHelper sinkHelper = (_IADDataObjectsEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnRemoveDelegate != null && sinkHelper.m_OnRemoveDelegate.Equals(x))
+                        if (sinkHelper.m_OnRemoveDelegate != null && sinkHelper.m_OnRemoveDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -646,9 +637,9 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public _IADDataObjectsEvents_EventProvider(object pointContainer_)
+        public _IADDataObjectsEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer_;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         public void Dispose()
@@ -691,8 +682,7 @@ namespace torneTec.TAMAutomation
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid;
-            byte[] array = new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 (byte)18u,
                 (byte)59u,
@@ -710,14 +700,13 @@ namespace torneTec.TAMAutomation
                 (byte)64u,
                 (byte)210u,
                 (byte)191u
-            };
-            guid = new Guid(array);
+            });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnValueChanged(_IADFailureSimulationAccessEvents_OnValueChangedEventHandler x)
+        public void add_OnValueChanged(_IADFailureSimulationAccessEvents_OnValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -730,7 +719,7 @@ namespace torneTec.TAMAutomation
                 _IADFailureSimulationAccessEvents_SinkHelper sinkHelper = new _IADFailureSimulationAccessEvents_SinkHelper();
                 m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                 sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_OnValueChangedDelegate = x;
+                sinkHelper.m_OnValueChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -739,7 +728,7 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void remove_OnValueChanged(_IADFailureSimulationAccessEvents_OnValueChangedEventHandler x)
+        public void remove_OnValueChanged(_IADFailureSimulationAccessEvents_OnValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -750,7 +739,7 @@ namespace torneTec.TAMAutomation
                     for (int i = 0; i < count; i++)
                     {
                         _IADFailureSimulationAccessEvents_SinkHelper sinkHelper = (_IADFailureSimulationAccessEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (sinkHelper.m_OnValueChangedDelegate != null && sinkHelper.m_OnValueChangedDelegate.Equals(x))
+                        if (sinkHelper.m_OnValueChangedDelegate != null && sinkHelper.m_OnValueChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -771,9 +760,9 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public _IADFailureSimulationAccessEvents_EventProvider(object pointContainer_)
+        public _IADFailureSimulationAccessEvents_EventProvider(object container)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer_;
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
         public void Dispose()
@@ -803,20 +792,20 @@ namespace torneTec.TAMAutomation
             }
         }
 
-        public void OnAdd(int itemNumberID, object newValue)
+        public void OnAdd(int index, object item)
         {
             if (m_OnAddDelegate != null)
             {
-                m_OnAddDelegate(itemNumberID, newValue);
+                m_OnAddDelegate(index, item);
                 return;
             }
         }
 
-        public void OnRemove(int itemNumberID, object newValue)
+        public void OnRemove(int index, object item)
         {
             if (m_OnRemoveDelegate != null)
             {
-                m_OnRemoveDelegate(itemNumberID, newValue);
+                m_OnRemoveDelegate(index, item);
                 return;
             }
         }
