@@ -99,7 +99,7 @@ namespace torneTec.PlatformObjects
                         {
                             IPlatformRegisterInfo regInfo = PlatformRegisterInfo.Create(assignmentInfo);
 
-                            bool regInfoInvalid = false;
+                            bool regInfoValid = false;
                             List<string> names = new List<string>();
                             if (string.IsNullOrEmpty(regInfo.Name))
                             {
@@ -118,10 +118,10 @@ namespace torneTec.PlatformObjects
                             if (bp != null)
                             {
                                 bp.Connect();
-                                regInfoInvalid = (ConnectionState)bp.GetPlatformState(PlatformStates.Connection) == ConnectionState.Ready;
+                                regInfoValid = (ConnectionState)bp.GetPlatformState(PlatformStates.Connection) == ConnectionState.Ready;
                             }
 
-                            if (regInfoInvalid)
+                            if (regInfoValid)
                             {
                                 regInfo.Active = true;
                                 POM.PlatformRegisterInfoServer.AddRegisterInfo(new IPlatformRegisterInfo[] { regInfo }, true);
@@ -217,8 +217,8 @@ namespace torneTec.PlatformObjects
         {
             if (STAInvokerAccess.STAInvoker.InvokeRequired)
             {
-                var x = new STAInvoker.STACallWrapperVoid<bool, IEnumerable<InterfaceConnectionType>>(RefreshInterfaceConnection);
-                STAInvokerAccess.STAInvoker.Call(x, resetDriver, connectionTypes);
+                var wrapper = new STAInvoker.STACallWrapperVoid<bool, IEnumerable<InterfaceConnectionType>>(RefreshInterfaceConnection);
+                STAInvokerAccess.STAInvoker.Call(wrapper, resetDriver, connectionTypes);
                 return;
             }
 
@@ -362,7 +362,7 @@ namespace torneTec.PlatformObjects
 
                 if (matchingPlatforms == null || !matchingPlatforms.Any())
                 {
-                    bool regInfoInvalid = false;
+                    bool regInfoValid = false;
                     IPlatformRegisterInfo newRegInfo = cachedInfo != null ? cachedInfo : PlatformRegisterInfo.Create(regInfo);
 
 
@@ -385,10 +385,10 @@ namespace torneTec.PlatformObjects
                     if (bp != null)
                     {
                         bp.Connect();
-                        regInfoInvalid = (ConnectionState)bp.GetPlatformState(PlatformStates.Connection) == ConnectionState.Ready;
+                        regInfoValid = (ConnectionState)bp.GetPlatformState(PlatformStates.Connection) == ConnectionState.Ready;
                     }
 
-                    if (regInfoInvalid)
+                    if (regInfoValid)
                     {
                         newRegInfo.Active = true;
                         mgr.PlatformRegisterInfoServer.AddRegisterInfo(new IPlatformRegisterInfo[] { newRegInfo }, true);
@@ -456,7 +456,7 @@ namespace torneTec.PlatformObjects
 
             if (matchingPlatforms == null || !matchingPlatforms.Any())
             {
-                bool regInfoInvalid = false;
+                bool regInfoValid = false;
                 IPlatformRegisterInfo newRegInfo = cachedInfo != null ? cachedInfo : PlatformRegisterInfo.Create(platformRegInfos);
 
 
@@ -479,10 +479,10 @@ namespace torneTec.PlatformObjects
                 if (bp != null)
                 {
                     bp.Connect();
-                    regInfoInvalid = (ConnectionState)bp.GetPlatformState(PlatformStates.Connection) == ConnectionState.Ready;
+                    regInfoValid = (ConnectionState)bp.GetPlatformState(PlatformStates.Connection) == ConnectionState.Ready;
                 }
 
-                if (regInfoInvalid)
+                if (regInfoValid)
                 {
                     newRegInfo.Active = true;
                     mgr.PlatformRegisterInfoServer.AddRegisterInfo(new IPlatformRegisterInfo[] { newRegInfo }, true);
