@@ -58,12 +58,12 @@ namespace torneTec.PlatformObjects
                 }
                 else
                 {
-                    object[] score = AppDomain.CurrentDomain.GetData("torneTec.PlatformManagement.Automation.ConfigurationAllowed") as object[];
+                    object[] callStatus = AppDomain.CurrentDomain.GetData("torneTec.PlatformManagement.Automation.ConfigurationAllowed") as object[];
 
                     // check if the configuration during execution mode is allowed or not.
-                    if ((score != null) && (score.Length == 2) && (score[0] is bool) && ((bool)score[0] == false))
+                    if ((callStatus != null) && (callStatus.Length == 2) && (callStatus[0] is bool) && ((bool)callStatus[0] == false))
                     {
-                        string exceptionString = score[1] as string;
+                        string exceptionString = callStatus[1] as string;
                         if (exceptionString != null)
                         {
                             throw new InvalidOperationException(exceptionString);
@@ -102,12 +102,12 @@ namespace torneTec.PlatformObjects
                 }
                 else
                 {
-                    object[] score = AppDomain.CurrentDomain.GetData("torneTec.PlatformManagement.Automation.ConfigurationAllowed") as object[];
+                    object[] callStatus = AppDomain.CurrentDomain.GetData("torneTec.PlatformManagement.Automation.ConfigurationAllowed") as object[];
 
                     // check if the configuration during execution mode is allowed or not.
-                    if ((score != null) && (score.Length == 2) && (score[0] is bool) && ((bool)score[0] == false))
+                    if ((callStatus != null) && (callStatus.Length == 2) && (callStatus[0] is bool) && ((bool)callStatus[0] == false))
                     {
-                        string exceptionString = score[1] as string;
+                        string exceptionString = callStatus[1] as string;
                         if (exceptionString != null)
                         {
                             throw new InvalidOperationException(exceptionString);
@@ -146,12 +146,12 @@ namespace torneTec.PlatformObjects
                 }
                 else
                 {
-                    object[] score = AppDomain.CurrentDomain.GetData("torneTec.PlatformManagement.Automation.ConfigurationAllowed") as object[];
+                    object[] callStatus = AppDomain.CurrentDomain.GetData("torneTec.PlatformManagement.Automation.ConfigurationAllowed") as object[];
 
                     // check if the configuration during execution mode is allowed or not.
-                    if ((score != null) && (score.Length == 2) && (score[0] is bool) && ((bool)score[0] == false))
+                    if ((callStatus != null) && (callStatus.Length == 2) && (callStatus[0] is bool) && ((bool)callStatus[0] == false))
                     {
-                        string exceptionString = score[1] as string;
+                        string exceptionString = callStatus[1] as string;
                         if (exceptionString != null)
                         {
                             throw new InvalidOperationException(exceptionString);
@@ -190,12 +190,12 @@ namespace torneTec.PlatformObjects
                 }
                 else
                 {
-                    object[] score = AppDomain.CurrentDomain.GetData("torneTec.PlatformManagement.Automation.ConfigurationAllowed") as object[];
+                    object[] callStatus = AppDomain.CurrentDomain.GetData("torneTec.PlatformManagement.Automation.ConfigurationAllowed") as object[];
 
                     // check if the configuration during execution mode is allowed or not.
-                    if ((score != null) && (score.Length == 2) && (score[0] is bool) && ((bool)score[0] == false))
+                    if ((callStatus != null) && (callStatus.Length == 2) && (callStatus[0] is bool) && ((bool)callStatus[0] == false))
                     {
-                        string exceptionString = score[1] as string;
+                        string exceptionString = callStatus[1] as string;
                         if (exceptionString != null)
                         {
                             throw new InvalidOperationException(exceptionString);
