@@ -1185,7 +1185,7 @@ namespace torneTec.PlatformObjects
                 }
             }
 
-            torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces.IRealTimeApplication lapApplication = null;
+            torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces.IRealTimeApplication loadedApplication = null;
 
             // Parse options.
             bool bStopSimulation = (options & torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces.LoadOption.StopSimulation) == torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces.LoadOption.StopSimulation;
@@ -1212,7 +1212,7 @@ namespace torneTec.PlatformObjects
                 // Get the application file from a SDF file, if SDF is provided.
                 GetApplicationFilePathFromSDF(applicationFullPath, out sApplicationFullPath);
 
-                lapApplication = rtApp;
+                loadedApplication = rtApp;
 
                 //Command the offline simulation to start the current RT application
                 if (bWaitForRTCompletion)
@@ -1226,7 +1226,7 @@ namespace torneTec.PlatformObjects
                 }
             }
 
-            return lapApplication;
+            return loadedApplication;
         }
 
       

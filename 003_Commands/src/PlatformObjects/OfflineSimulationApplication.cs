@@ -29,10 +29,10 @@ namespace torneTec.PlatformObjects
 
     #region Constructors
 
-    public OfflineSimulationApplication( DeviceExtensionBase device, ISimulation dlmApplication )
+    public OfflineSimulationApplication( DeviceExtensionBase device, ISimulation application )
     {
       m_device = device;
-      m_Application = dlmApplication;
+      m_Application = application;
 
       if( null == m_device )
         throw new Exception( string.Format( RDVResources.IDS_CREATION_FAILED, "ControllableRealTimeApplication" ) );
