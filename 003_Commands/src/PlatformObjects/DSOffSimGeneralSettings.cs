@@ -212,7 +212,7 @@ namespace torneTec.PlatformObjects
 				{
 					DeviceExtension.CheckDeviceStateDisconnected();
 
-					object val = (object)value;
+					object val = value;
 					bool bResult = this.DeviceExtension.SetDevicePropertyValue("EnforceStartingSimulation", val);
 					if (bResult == false)
 					{

@@ -1327,7 +1327,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<IPmVEOSGeneralSettings> CallDLPortObjQuery = new STAInvoker.STACallWrapper<IPmVEOSGeneralSettings>(() => ((IPmVEOSPlatform)this).GeneralSettings);
 
-                    return (IPmVEOSGeneralSettings)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1348,7 +1348,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<IPmVEOSPlatformConnectionSettings> CallDLPortObjQuery = new STAInvoker.STACallWrapper<IPmVEOSPlatformConnectionSettings>(() => ((IPmVEOSPlatform)this).ConnectionSettings);
 
-                    return (IPmVEOSPlatformConnectionSettings)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1368,7 +1368,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<IPmVEOSIdentificationInformation> CallDLPortObjQuery = new STAInvoker.STACallWrapper<IPmVEOSIdentificationInformation>(() => ((IPmVEOSPlatform)this).Identification);
 
-                    return (IPmVEOSIdentificationInformation)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1388,7 +1388,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<IPmVEOSAssignment> CallDLPortObjQuery = new STAInvoker.STACallWrapper<IPmVEOSAssignment>(() => ((IPmVEOSPlatform)this).Assignment);
 
-                    return (IPmVEOSAssignment)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1408,7 +1408,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<string> CallDLPortObjQuery = new STAInvoker.STACallWrapper<string>(() => ((IPmVEOSPlatform)this).Name);
 
-                    return (string)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1428,7 +1428,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<string> CallDLPortObjQuery = new STAInvoker.STACallWrapper<string>(() => ((IPmVEOSPlatform)this).DisplayName);
 
-                    return (string)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1448,7 +1448,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<string> CallDLPortObjQuery = new STAInvoker.STACallWrapper<string>(() => ((IPmVEOSPlatform)this).UniqueName);
 
-                    return (string)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1468,7 +1468,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<bool> CallDLPortObjQuery = new STAInvoker.STACallWrapper<bool>(() => ((IPmVEOSPlatform)this).IsAssignable);
 
-                    return (bool)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1488,7 +1488,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<ConnectionState> CallDLPortObjQuery = new STAInvoker.STACallWrapper<ConnectionState>(() => ((IPmVEOSPlatform)this).ConnectionState);
 
-                    return (ConnectionState)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1508,7 +1508,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<Capabilities> CallDLPortObjQuery = new STAInvoker.STACallWrapper<Capabilities>(() => ((IPmVEOSPlatform)this).Capabilities);
 
-                    return (Capabilities)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1528,7 +1528,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<PlatformType> CallDLPortObjQuery = new STAInvoker.STACallWrapper<PlatformType>(() => ((IPmVEOSPlatform)this).Type);
 
-                    return (PlatformType)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1548,7 +1548,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<PlatformCalibrationState> CallDLPortObjQuery = new STAInvoker.STACallWrapper<PlatformCalibrationState>(() => ((IPmVEOSPlatform)this).CalibrationState);
 
-                    return (PlatformCalibrationState)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1568,7 +1568,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<PlatformProposedCalibrationState> CallDLPortObjQuery = new STAInvoker.STACallWrapper<PlatformProposedCalibrationState>(() => ((IPmVEOSPlatform)this).ProposedCalibrationState);
 
-                    return (PlatformProposedCalibrationState)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1588,7 +1588,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<MeasurementState> CallDLPortObjQuery = new STAInvoker.STACallWrapper<MeasurementState>(() => ((IPmVEOSPlatform)this).MeasurementState);
 
-                    return (MeasurementState)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1608,7 +1608,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<IPmVEOSApplication> CallDLPortObjQuery = new STAInvoker.STACallWrapper<IPmVEOSApplication>(() => ((IPmVEOSPlatform)this).RealTimeApplication);
 
-                    return (IPmVEOSApplication)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1629,7 +1629,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<object> CallDLPortObjQuery = new STAInvoker.STACallWrapper<object>(() => ((IPmVEOSPlatform)this).VariableDescriptions);
 
-                    return (object)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1650,7 +1650,7 @@ namespace torneTec.PlatformObjects
                 {
                     STAInvoker.STACallWrapper<object> CallDLPortObjQuery = new STAInvoker.STACallWrapper<object>(() => ((IPmVEOSPlatform)this).ActiveVariableDescription);
 
-                    return (object)m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallDLPortObjQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1672,7 +1672,7 @@ namespace torneTec.PlatformObjects
             {
                 STAInvoker.STACallWrapper<bool> CallCanStart = new STAInvoker.STACallWrapper<bool>(((IPmVEOSPlatform)this).CanStartMeasurement);
 
-                return (bool)m_STAInvoker.Call(CallCanStart);
+                return m_STAInvoker.Call(CallCanStart);
             }
             using (new AutomationFlag(true))
             {
@@ -1694,7 +1694,7 @@ namespace torneTec.PlatformObjects
             {
                 STAInvoker.STACallWrapper<bool> CallCanStop = new STAInvoker.STACallWrapper<bool>(((IPmVEOSPlatform)this).CanStopMeasurement);
 
-                return (bool)m_STAInvoker.Call(CallCanStop);
+                return m_STAInvoker.Call(CallCanStop);
             }
             using (new AutomationFlag(true))
             {
@@ -1820,7 +1820,7 @@ namespace torneTec.PlatformObjects
             {
                 STAInvoker.STACallWrapper<bool> CallCanStart = new STAInvoker.STACallWrapper<bool>(((IPmVEOSPlatform)this).CanStartOnlineCalibration);
 
-                return (bool)m_STAInvoker.Call(CallCanStart);
+                return m_STAInvoker.Call(CallCanStart);
             }
             using (new AutomationFlag(true))
             {
@@ -1842,7 +1842,7 @@ namespace torneTec.PlatformObjects
             {
                 STAInvoker.STACallWrapper<bool> CallCanStop = new STAInvoker.STACallWrapper<bool>(((IPmVEOSPlatform)this).CanStopOnlineCalibration);
 
-                return (bool)m_STAInvoker.Call(CallCanStop);
+                return m_STAInvoker.Call(CallCanStop);
             }
             using (new AutomationFlag(true))
             {

@@ -125,7 +125,6 @@ namespace torneTec.PlatformObjects
                             {
                                 regInfo.Active = true;
                                 POM.PlatformRegisterInfoServer.AddRegisterInfo(new IPlatformRegisterInfo[] { regInfo }, true);
-                                driver = driver as IPlatformObject;
                                 if (PlatformManagement.PlatformObjects.AssignmentHelper.IsAssignablePlatform(driver, this.m_FeatureManager))
                                 {
                                     (POM as IPlatformObjectAccessInternal).ReplacePlatform(driver, platform, true);
@@ -135,7 +134,7 @@ namespace torneTec.PlatformObjects
                             }
                             else
                             {
-                                POM.DestroyPlatform((driver as IPlatformObject).PoName);
+                                POM.DestroyPlatform(driver.PoName);
                             }
 
                         }
