@@ -1325,9 +1325,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<IPmVEOSGeneralSettings> CallDLPortObjQuery = new STAInvoker.STACallWrapper<IPmVEOSGeneralSettings>(() => ((IPmVEOSPlatform)this).GeneralSettings);
+                    STAInvoker.STACallWrapper<IPmVEOSGeneralSettings> CallPlatformQuery = new STAInvoker.STACallWrapper<IPmVEOSGeneralSettings>(() => ((IPmVEOSPlatform)this).GeneralSettings);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1346,9 +1346,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<IPmVEOSPlatformConnectionSettings> CallDLPortObjQuery = new STAInvoker.STACallWrapper<IPmVEOSPlatformConnectionSettings>(() => ((IPmVEOSPlatform)this).ConnectionSettings);
+                    STAInvoker.STACallWrapper<IPmVEOSPlatformConnectionSettings> CallPlatformQuery = new STAInvoker.STACallWrapper<IPmVEOSPlatformConnectionSettings>(() => ((IPmVEOSPlatform)this).ConnectionSettings);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1366,9 +1366,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<IPmVEOSIdentificationInformation> CallDLPortObjQuery = new STAInvoker.STACallWrapper<IPmVEOSIdentificationInformation>(() => ((IPmVEOSPlatform)this).Identification);
+                    STAInvoker.STACallWrapper<IPmVEOSIdentificationInformation> CallPlatformQuery = new STAInvoker.STACallWrapper<IPmVEOSIdentificationInformation>(() => ((IPmVEOSPlatform)this).Identification);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1386,9 +1386,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<IPmVEOSAssignment> CallDLPortObjQuery = new STAInvoker.STACallWrapper<IPmVEOSAssignment>(() => ((IPmVEOSPlatform)this).Assignment);
+                    STAInvoker.STACallWrapper<IPmVEOSAssignment> CallPlatformQuery = new STAInvoker.STACallWrapper<IPmVEOSAssignment>(() => ((IPmVEOSPlatform)this).Assignment);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1406,9 +1406,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<string> CallDLPortObjQuery = new STAInvoker.STACallWrapper<string>(() => ((IPmVEOSPlatform)this).Name);
+                    STAInvoker.STACallWrapper<string> CallPlatformQuery = new STAInvoker.STACallWrapper<string>(() => ((IPmVEOSPlatform)this).Name);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1426,9 +1426,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<string> CallDLPortObjQuery = new STAInvoker.STACallWrapper<string>(() => ((IPmVEOSPlatform)this).DisplayName);
+                    STAInvoker.STACallWrapper<string> CallPlatformQuery = new STAInvoker.STACallWrapper<string>(() => ((IPmVEOSPlatform)this).DisplayName);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1446,9 +1446,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<string> CallDLPortObjQuery = new STAInvoker.STACallWrapper<string>(() => ((IPmVEOSPlatform)this).UniqueName);
+                    STAInvoker.STACallWrapper<string> CallPlatformQuery = new STAInvoker.STACallWrapper<string>(() => ((IPmVEOSPlatform)this).UniqueName);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1466,9 +1466,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<bool> CallDLPortObjQuery = new STAInvoker.STACallWrapper<bool>(() => ((IPmVEOSPlatform)this).IsAssignable);
+                    STAInvoker.STACallWrapper<bool> CallPlatformQuery = new STAInvoker.STACallWrapper<bool>(() => ((IPmVEOSPlatform)this).IsAssignable);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1486,9 +1486,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<ConnectionState> CallDLPortObjQuery = new STAInvoker.STACallWrapper<ConnectionState>(() => ((IPmVEOSPlatform)this).ConnectionState);
+                    STAInvoker.STACallWrapper<ConnectionState> CallPlatformQuery = new STAInvoker.STACallWrapper<ConnectionState>(() => ((IPmVEOSPlatform)this).ConnectionState);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1506,9 +1506,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<Capabilities> CallDLPortObjQuery = new STAInvoker.STACallWrapper<Capabilities>(() => ((IPmVEOSPlatform)this).Capabilities);
+                    STAInvoker.STACallWrapper<Capabilities> CallPlatformQuery = new STAInvoker.STACallWrapper<Capabilities>(() => ((IPmVEOSPlatform)this).Capabilities);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1526,9 +1526,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<PlatformType> CallDLPortObjQuery = new STAInvoker.STACallWrapper<PlatformType>(() => ((IPmVEOSPlatform)this).Type);
+                    STAInvoker.STACallWrapper<PlatformType> CallPlatformQuery = new STAInvoker.STACallWrapper<PlatformType>(() => ((IPmVEOSPlatform)this).Type);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1546,9 +1546,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<PlatformCalibrationState> CallDLPortObjQuery = new STAInvoker.STACallWrapper<PlatformCalibrationState>(() => ((IPmVEOSPlatform)this).CalibrationState);
+                    STAInvoker.STACallWrapper<PlatformCalibrationState> CallPlatformQuery = new STAInvoker.STACallWrapper<PlatformCalibrationState>(() => ((IPmVEOSPlatform)this).CalibrationState);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1566,9 +1566,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<PlatformProposedCalibrationState> CallDLPortObjQuery = new STAInvoker.STACallWrapper<PlatformProposedCalibrationState>(() => ((IPmVEOSPlatform)this).ProposedCalibrationState);
+                    STAInvoker.STACallWrapper<PlatformProposedCalibrationState> CallPlatformQuery = new STAInvoker.STACallWrapper<PlatformProposedCalibrationState>(() => ((IPmVEOSPlatform)this).ProposedCalibrationState);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1586,9 +1586,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<MeasurementState> CallDLPortObjQuery = new STAInvoker.STACallWrapper<MeasurementState>(() => ((IPmVEOSPlatform)this).MeasurementState);
+                    STAInvoker.STACallWrapper<MeasurementState> CallPlatformQuery = new STAInvoker.STACallWrapper<MeasurementState>(() => ((IPmVEOSPlatform)this).MeasurementState);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1606,9 +1606,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<IPmVEOSApplication> CallDLPortObjQuery = new STAInvoker.STACallWrapper<IPmVEOSApplication>(() => ((IPmVEOSPlatform)this).RealTimeApplication);
+                    STAInvoker.STACallWrapper<IPmVEOSApplication> CallPlatformQuery = new STAInvoker.STACallWrapper<IPmVEOSApplication>(() => ((IPmVEOSPlatform)this).RealTimeApplication);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1627,9 +1627,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<object> CallDLPortObjQuery = new STAInvoker.STACallWrapper<object>(() => ((IPmVEOSPlatform)this).VariableDescriptions);
+                    STAInvoker.STACallWrapper<object> CallPlatformQuery = new STAInvoker.STACallWrapper<object>(() => ((IPmVEOSPlatform)this).VariableDescriptions);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
@@ -1648,9 +1648,9 @@ namespace torneTec.PlatformObjects
             {
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    STAInvoker.STACallWrapper<object> CallDLPortObjQuery = new STAInvoker.STACallWrapper<object>(() => ((IPmVEOSPlatform)this).ActiveVariableDescription);
+                    STAInvoker.STACallWrapper<object> CallPlatformQuery = new STAInvoker.STACallWrapper<object>(() => ((IPmVEOSPlatform)this).ActiveVariableDescription);
 
-                    return m_STAInvoker.Call(CallDLPortObjQuery);
+                    return m_STAInvoker.Call(CallPlatformQuery);
                 }
                 using (new AutomationFlag(true))
                 {
