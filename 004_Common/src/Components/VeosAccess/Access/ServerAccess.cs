@@ -145,11 +145,11 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
 
         private string GetPathToServer()
         {
-            var users = GetAllServerInstallations();
+            var installations = GetAllServerInstallations();
 
-            if (users.ContainsKey(CurrentVersion))
+            if (installations.ContainsKey(CurrentVersion))
             {
-                return users[CurrentVersion];
+                return installations[CurrentVersion];
             }
             else
             {
@@ -159,19 +159,19 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
 
         private IList<string> GetPathsToOtherServers()
         {
-            IList<string> path = new List<string>();
+            IList<string> paths = new List<string>();
 
-            var users = GetAllServerInstallations();
+            var installations = GetAllServerInstallations();
 
-            foreach (var user in users)
+            foreach (var installation in installations)
             {
-                if (!string.Equals(user.Key, CurrentVersion, StringComparison.InvariantCultureIgnoreCase))
+                if (!string.Equals(installation.Key, CurrentVersion, StringComparison.InvariantCultureIgnoreCase))
                 {
-                    path.Add(user.Value);
+                    paths.Add(installation.Value);
                 }
             }
 
-            return path;
+            return paths;
         }
 
         private IDictionary<string, string> GetAllServerInstallations()
