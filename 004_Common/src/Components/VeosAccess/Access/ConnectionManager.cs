@@ -156,10 +156,10 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
                 WinUserAccountName = userName,
             };
 
-            System.Net.IPHostEntry _IPHostEntry = System.Net.Dns.GetHostEntry(currentClientInfo.HostName);
-            if (_IPHostEntry != null && _IPHostEntry.AddressList.Length > 0)
+            System.Net.IPHostEntry hostEntry = System.Net.Dns.GetHostEntry(currentClientInfo.HostName);
+            if (hostEntry != null && hostEntry.AddressList.Length > 0)
             {
-                byte[] ipv4Address = _IPHostEntry.AddressList[0].GetAddressBytes();
+                byte[] ipv4Address = hostEntry.AddressList[0].GetAddressBytes();
                 for (int i = 0; i < 4; i++)
                 {
                     currentClientInfo.NetworkId[i] = ipv4Address[i];
