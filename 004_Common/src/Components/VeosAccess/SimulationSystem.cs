@@ -259,7 +259,7 @@ namespace torneTec.Veos.Common.Components.VeosAccess
         private static SimulationSystem instance = new SimulationSystem();
 
         #endregion
-        #region Lock objection implementation
+        #region Lock object implementation
 
         /// <summary>
         /// The object to lock when accessing this object.

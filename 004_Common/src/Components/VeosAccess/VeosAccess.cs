@@ -108,7 +108,7 @@ namespace torneTec.Veos.Common.Components.VeosAccess
             }
         }
         #endregion
-        #region Lock objection implementation
+        #region Lock object implementation
         /// <summary>
         /// The object to lock.
         /// </summary>
