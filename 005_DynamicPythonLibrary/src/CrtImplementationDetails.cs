@@ -17,7 +17,7 @@ internal struct _GUID
 
 internal struct _EXCEPTION_POINTERS { }
 
-namespace b
+namespace CrtImplementationDetails
 {
 	internal class Progress
 	{
@@ -30,14 +30,14 @@ namespace b
 	}
 
 	// A root: the handle of a managed object held by the module's native data.
-	internal struct cn
+	internal struct GcRoot
 	{
 		internal int handle;
 	}
 
 	internal struct LanguageSupport
 	{
-		internal cn aal;
+		internal GcRoot ErrorMessage;
 	}
 
 	internal class ThisModule

@@ -5,7 +5,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Security;
 using System.Threading;
 using System.Diagnostics;
-using b;
+using CrtImplementationDetails;
 using ModuleSupport;
 using ASAM.HILAPI.Implementation;
 
@@ -899,7 +899,7 @@ internal partial class Module1
 
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	[SecuritySafeCritical]
@@ -961,7 +961,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* t)
 	{
-		AssignRoot(&t->aal, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		AssignRoot(&t->ErrorMessage, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		ant();
 	}
 
@@ -969,7 +969,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void InitializeUninitializer(LanguageSupport* t)
 	{
-		AssignRoot(&t->aal, "The C++ module failed to load during registration for the unload events.\n");
+		AssignRoot(&t->ErrorMessage, "The C++ module failed to load during registration for the unload events.\n");
 		EventHandler value = new EventHandler(DomainUnload);
 		ModuleUninitializer._ModuleUninitializer.AddHandler(value);
 	}
@@ -1038,14 +1038,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* t)
 	{
-		ConstructRoot(&t->aal);
+		ConstructRoot(&t->ErrorMessage);
 		return t;
 	}
 
 	[SecurityCritical]
 	internal unsafe static void DestructLanguageSupport(LanguageSupport* t)
 	{
-		DestructRoot(&t->aal);
+		DestructRoot(&t->ErrorMessage);
 	}
 
 	[SecurityCritical]
@@ -1057,7 +1057,7 @@ internal partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			AssignRoot(&t->aal, "The C++ module failed to load.\n");
+			AssignRoot(&t->ErrorMessage, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -1075,7 +1075,7 @@ internal partial class Module1
 			{
 				Cleanup(t, ex);
 			}
-			throw new ModuleLoadException(GetRoot(&t->aal), ex);
+			throw new ModuleLoadException(GetRoot(&t->ErrorMessage), ex);
 		}
 		catch
 		{
@@ -1083,13 +1083,13 @@ internal partial class Module1
 			{
 				Cleanup(t, null);
 			}
-			throw new ModuleLoadException(GetRoot(&t->aal), null);
+			throw new ModuleLoadException(GetRoot(&t->ErrorMessage), null);
 		}
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static cn* ConstructRoot(cn* t)
+	internal unsafe static GcRoot* ConstructRoot(GcRoot* t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)t = value.ToInt32();
@@ -1098,7 +1098,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void DestructRoot(cn* t)
+	internal unsafe static void DestructRoot(GcRoot* t)
 	{
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
@@ -1108,7 +1108,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static cn* AssignRoot(cn* t, string message)
+	internal unsafe static GcRoot* AssignRoot(GcRoot* t, string message)
 	{
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;
@@ -1117,7 +1117,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string GetRoot(cn* t)
+	internal unsafe static string GetRoot(GcRoot* t)
 	{
 		IntPtr value = new IntPtr(*(int*)t);
 		GCHandle gCHandle = (GCHandle)value;

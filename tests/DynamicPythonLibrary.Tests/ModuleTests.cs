@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using b;
+using CrtImplementationDetails;
 using ModuleSupport;
 using Xunit;
 
@@ -78,10 +78,10 @@ namespace DynamicPythonLibrary.Tests
         {
             LanguageSupport t;
             Module1.ConstructLanguageSupport(&t);
-            Module1.AssignRoot(&t.aal, "failed");
-            Assert.Equal("failed", Module1.GetRoot(&t.aal));
+            Module1.AssignRoot(&t.ErrorMessage, "failed");
+            Assert.Equal("failed", Module1.GetRoot(&t.ErrorMessage));
             Module1.DestructLanguageSupport(&t);
-            Assert.Equal(0, t.aal.handle);
+            Assert.Equal(0, t.ErrorMessage.handle);
         }
 
         [Fact]
