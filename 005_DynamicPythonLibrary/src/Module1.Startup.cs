@@ -12,53 +12,50 @@ internal partial class Module1
 
 	internal static __enative_startup_state __native_startup_state;
 
-	// Per-process part initialized
-	internal static bool aak;
+	internal static bool DefaultDomainInitializedPerProcess;
 
-	// Native part initialized
-	internal static bool aam;
+	internal static bool DefaultDomainInitializedNative;
 
-	// Native start-up entered
-	internal static bool aaq;
+	internal static bool DefaultDomainNativeStartupEntered;
 
 	// App domains that initialized the module
-	internal static int aan;
+	internal static int DomainCount;
 
 	[FixedAddressValueType]
-	internal static uint aau;
+	internal static uint __exit_list_size;
 
 	[FixedAddressValueType]
-	internal unsafe static void* aav;
+	internal unsafe static void* __onexitbegin_m;
 
 	[FixedAddressValueType]
-	internal unsafe static void* aaw;
+	internal unsafe static void* __onexitend_m;
 
 	// The module has no per-process initializers of its own.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool anq()
+	internal static bool DefaultDomainHasPerProcess()
 	{
 		return false;
 	}
 
 	// The module has no native initializers of its own.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool anr()
+	internal static bool DefaultDomainHasNative()
 	{
 		return false;
 	}
 
 	[SecurityCritical]
-	internal static void ant()
+	internal static void DefaultDomainInitialize()
 	{
 		if (NeedsInitialization())
 		{
-			Module1.aak = anq();
-			Module1.aam = anr();
+			Module1.DefaultDomainInitializedPerProcess = DefaultDomainHasPerProcess();
+			Module1.DefaultDomainInitializedNative = DefaultDomainHasNative();
 		}
 	}
 
 	[SecurityCritical]
-	internal unsafe static void aoh(LanguageSupport* t)
+	internal unsafe static void InitializeLanguageSupportCore(LanguageSupport* t)
 	{
 		Module1.IsDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		if (Module1.IsDefaultDomain)
@@ -70,26 +67,26 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void aok()
+	internal unsafe static void UninitializeDefaultDomain()
 	{
 		UninitializeDefaultDomainCallback(null);
 	}
 
 	[SecurityCritical]
-	internal unsafe static void aov(object value)
+	internal unsafe static void SetLock(object value)
 	{
 		Module1.LockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
 	[SecuritySafeCritical]
-	internal static object aow()
+	internal static object GetLock()
 	{
 		ValueType handle = GetLockHandle();
 		return handle != null ? ((GCHandle)handle).Target : null;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void aox()
+	internal unsafe static void DestructLock()
 	{
 		ValueType handle = GetLockHandle();
 		if (handle != null)
@@ -108,7 +105,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static void _exit_callback()
 	{
-		RunExitList(ref Module1.aav, ref Module1.aaw, ref Module1.aau);
+		RunExitList(ref Module1.__onexitbegin_m, ref Module1.__onexitend_m, ref Module1.__exit_list_size);
 	}
 
 	// Calls the encoded functions of an exit list, last registered first, then frees the list.

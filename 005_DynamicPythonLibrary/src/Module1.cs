@@ -920,7 +920,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsInitialization()
 	{
-		return (anq() && !Module1.aak) || (anr() && !Module1.aam && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
+		return (DefaultDomainHasPerProcess() && !Module1.DefaultDomainInitializedPerProcess) || (DefaultDomainHasNative() && !Module1.DefaultDomainInitializedNative && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	internal static void ResetInitialized()
@@ -962,7 +962,7 @@ internal partial class Module1
 	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* t)
 	{
 		AssignRoot(&t->ErrorMessage, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		ant();
+		DefaultDomainInitialize();
 	}
 
 	[SecurityCritical]
@@ -984,14 +984,14 @@ internal partial class Module1
 	internal unsafe static int UninitializeDefaultDomainCallback(void* cookie)
 	{
 		_exit_callback();
-		Module1.aak = false;
-		if (Module1.aaq)
+		Module1.DefaultDomainInitializedPerProcess = false;
+		if (Module1.DefaultDomainNativeStartupEntered)
 		{
 			_cexit();
 			Module1.__native_startup_state = __enative_startup_state.__uninitialized;
-			Module1.aaq = false;
+			Module1.DefaultDomainNativeStartupEntered = false;
 		}
-		Module1.aam = false;
+		Module1.DefaultDomainInitializedNative = false;
 		return 0;
 	}
 
@@ -1002,11 +1002,11 @@ internal partial class Module1
 	{
 		if (Module1.Initialized != 0 && 0 == Interlocked.Exchange(ref Module1.Uninitialized, 1))
 		{
-			bool num = 0 == Interlocked.Decrement(ref Module1.aan);
+			bool num = 0 == Interlocked.Decrement(ref Module1.DomainCount);
 			_app_exit_callback();
 			if (num)
 			{
-				aok();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -1018,11 +1018,11 @@ internal partial class Module1
 	{
 		try
 		{
-			bool num = 0 == Interlocked.Decrement(ref Module1.aan);
+			bool num = 0 == Interlocked.Decrement(ref Module1.DomainCount);
 			UninitializeAppDomain();
 			if (num)
 			{
-				aok();
+				UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception ex)
@@ -1064,10 +1064,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref Module1.aan);
+				Interlocked.Increment(ref Module1.DomainCount);
 				flag = true;
 			}
-			aoh(t);
+			InitializeLanguageSupportCore(t);
 		}
 		catch (Exception ex)
 		{
@@ -1141,7 +1141,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		return aow() != null;
+		return GetLock() != null;
 	}
 
 	[SecurityCritical]
@@ -1151,7 +1151,7 @@ internal partial class Module1
 		if (!IsLockInitialized())
 		{
 			Module1.LockHandle = null;
-			aov(new object());
+			SetLock(new object());
 			Module1.LockRefCount = 0;
 		}
 		Module1.LockRefCount++;
@@ -1173,7 +1173,7 @@ internal partial class Module1
 		Module1.LockRefCount--;
 		if (Module1.LockRefCount == 0)
 		{
-			aox();
+			DestructLock();
 		}
 	}
 
@@ -1186,9 +1186,9 @@ internal partial class Module1
 		if (ConstructLock() == flag)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.aav = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
-			Module1.aaw = Module1.aav;
-			Module1.aau = 32u;
+			Module1.__onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;

@@ -52,11 +52,11 @@ namespace DynamicPythonLibrary.Tests
 
         static unsafe void StartModule()
         {
-            ModuleUninitializer._ModuleUninitializer.AddHandler((s, e) => Environment.SetEnvironmentVariable("MODULE_SHUT_DOWN", Module1.Uninitialized + " " + Module1.aan));
+            ModuleUninitializer._ModuleUninitializer.AddHandler((s, e) => Environment.SetEnvironmentVariable("MODULE_SHUT_DOWN", Module1.Uninitialized + " " + Module1.DomainCount));
             LanguageSupport t;
             Module1.ConstructLanguageSupport(&t);
             Module1.InitializeLanguageSupport(&t);
-            Assert.Equal(1, Module1.aan);
+            Assert.Equal(1, Module1.DomainCount);
         }
 
         [Fact]
@@ -64,10 +64,10 @@ namespace DynamicPythonLibrary.Tests
         {
             Module1.AddLockRef();
             Module1.AddLockRef();
-            object lockObject = Module1.aow();
+            object lockObject = Module1.GetLock();
             Module1.RemoveLockRef();
             Assert.True(Module1.IsLockInitialized());
-            Assert.Same(lockObject, Module1.aow());
+            Assert.Same(lockObject, Module1.GetLock());
             Module1.RemoveLockRef();
             Assert.False(Module1.IsLockInitialized());
             Assert.Null(Module1.GetLockHandle());
