@@ -1002,9 +1002,9 @@ internal partial class Module1
 	{
 		if (Module1.Initialized != 0 && 0 == Interlocked.Exchange(ref Module1.Uninitialized, 1))
 		{
-			bool num = 0 == Interlocked.Decrement(ref Module1.DomainCount);
+			bool lastDomain = 0 == Interlocked.Decrement(ref Module1.DomainCount);
 			_app_exit_callback();
-			if (num)
+			if (lastDomain)
 			{
 				UninitializeDefaultDomain();
 			}
@@ -1018,9 +1018,9 @@ internal partial class Module1
 	{
 		try
 		{
-			bool num = 0 == Interlocked.Decrement(ref Module1.DomainCount);
+			bool lastDomain = 0 == Interlocked.Decrement(ref Module1.DomainCount);
 			UninitializeAppDomain();
-			if (num)
+			if (lastDomain)
 			{
 				UninitializeDefaultDomain();
 			}
@@ -1053,7 +1053,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void InitializeLanguageSupport(LanguageSupport* t)
 	{
-		bool flag = false;
+		bool domainCounted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -1065,13 +1065,13 @@ internal partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref Module1.DomainCount);
-				flag = true;
+				domainCounted = true;
 			}
 			InitializeLanguageSupportCore(t);
 		}
 		catch (Exception ex)
 		{
-			if (flag)
+			if (domainCounted)
 			{
 				Cleanup(t, ex);
 			}
@@ -1079,7 +1079,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (domainCounted)
 			{
 				Cleanup(t, null);
 			}
