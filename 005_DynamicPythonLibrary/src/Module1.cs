@@ -912,7 +912,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static int DoNothing(void* cookie)
 	{
-		GC.KeepAlive((object)int.MaxValue);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 
@@ -1131,7 +1131,7 @@ internal partial class Module1
 		if (Module1.LockHandle != null)
 		{
 			IntPtr value = new IntPtr(Module1.LockHandle);
-			return (ValueType)GCHandle.FromIntPtr(value);
+			return GCHandle.FromIntPtr(value);
 		}
 		return null;
 	}
@@ -1181,12 +1181,11 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (ConstructLock() == flag)
+		if (ConstructLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.__onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			Module1.__onexitbegin_m = EncodePointer(intPtr.ToPointer());
 			Module1.__onexitend_m = Module1.__onexitbegin_m;
 			Module1.__exit_list_size = 32u;
 			result = 1;
@@ -1198,11 +1197,10 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (ConstructLock() == flag)
+		if (ConstructLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			Module1.__onexitbegin_app_domain = EncodePointer(intPtr.ToPointer());
 			Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
 			Module1.__exit_list_size_app_domain = 32u;
 		}
