@@ -55,14 +55,14 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void InitializeLanguageSupportCore(LanguageSupport* t)
+	internal unsafe static void InitializeLanguageSupportCore(LanguageSupport* languageSupport)
 	{
 		Module1.IsDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		if (Module1.IsDefaultDomain)
 		{
-			InitializeDefaultAppDomain(t);
+			InitializeDefaultAppDomain(languageSupport);
 		}
-		InitializeUninitializer(t);
+		InitializeUninitializer(languageSupport);
 		Module1.Initialized = 1;
 	}
 

@@ -959,17 +959,17 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* t)
+	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* languageSupport)
 	{
-		AssignRoot(&t->ErrorMessage, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		AssignRoot(&languageSupport->ErrorMessage, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		DefaultDomainInitialize();
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void InitializeUninitializer(LanguageSupport* t)
+	internal unsafe static void InitializeUninitializer(LanguageSupport* languageSupport)
 	{
-		AssignRoot(&t->ErrorMessage, "The C++ module failed to load during registration for the unload events.\n");
+		AssignRoot(&languageSupport->ErrorMessage, "The C++ module failed to load during registration for the unload events.\n");
 		EventHandler value = new EventHandler(DomainUnload);
 		ModuleUninitializer._ModuleUninitializer.AddHandler(value);
 	}
@@ -1014,7 +1014,7 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void Cleanup(LanguageSupport* t, Exception innerException)
+	internal unsafe static void Cleanup(LanguageSupport* languageSupport, Exception innerException)
 	{
 		try
 		{
@@ -1036,28 +1036,28 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* t)
+	internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* languageSupport)
 	{
-		ConstructRoot(&t->ErrorMessage);
-		return t;
+		ConstructRoot(&languageSupport->ErrorMessage);
+		return languageSupport;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void DestructLanguageSupport(LanguageSupport* t)
+	internal unsafe static void DestructLanguageSupport(LanguageSupport* languageSupport)
 	{
-		DestructRoot(&t->ErrorMessage);
+		DestructRoot(&languageSupport->ErrorMessage);
 	}
 
 	[SecurityCritical]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal unsafe static void InitializeLanguageSupport(LanguageSupport* t)
+	internal unsafe static void InitializeLanguageSupport(LanguageSupport* languageSupport)
 	{
 		bool domainCounted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			AssignRoot(&t->ErrorMessage, "The C++ module failed to load.\n");
+			AssignRoot(&languageSupport->ErrorMessage, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -1067,59 +1067,59 @@ internal partial class Module1
 				Interlocked.Increment(ref Module1.DomainCount);
 				domainCounted = true;
 			}
-			InitializeLanguageSupportCore(t);
+			InitializeLanguageSupportCore(languageSupport);
 		}
 		catch (Exception ex)
 		{
 			if (domainCounted)
 			{
-				Cleanup(t, ex);
+				Cleanup(languageSupport, ex);
 			}
-			throw new ModuleLoadException(GetRoot(&t->ErrorMessage), ex);
+			throw new ModuleLoadException(GetRoot(&languageSupport->ErrorMessage), ex);
 		}
 		catch
 		{
 			if (domainCounted)
 			{
-				Cleanup(t, null);
+				Cleanup(languageSupport, null);
 			}
-			throw new ModuleLoadException(GetRoot(&t->ErrorMessage), null);
+			throw new ModuleLoadException(GetRoot(&languageSupport->ErrorMessage), null);
 		}
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static GcRoot* ConstructRoot(GcRoot* t)
+	internal unsafe static GcRoot* ConstructRoot(GcRoot* root)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
-		*(int*)t = value.ToInt32();
-		return t;
+		*(int*)root = value.ToInt32();
+		return root;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void DestructRoot(GcRoot* t)
+	internal unsafe static void DestructRoot(GcRoot* root)
 	{
-		IntPtr value = new IntPtr(*(int*)t);
+		IntPtr value = new IntPtr(*(int*)root);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
-		*(int*)t = 0;
+		*(int*)root = 0;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static GcRoot* AssignRoot(GcRoot* t, string message)
+	internal unsafe static GcRoot* AssignRoot(GcRoot* root, string message)
 	{
-		IntPtr value = new IntPtr(*(int*)t);
+		IntPtr value = new IntPtr(*(int*)root);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = message;
-		return t;
+		return root;
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string GetRoot(GcRoot* t)
+	internal unsafe static string GetRoot(GcRoot* root)
 	{
-		IntPtr value = new IntPtr(*(int*)t);
+		IntPtr value = new IntPtr(*(int*)root);
 		GCHandle gCHandle = (GCHandle)value;
 		return (string)gCHandle.Target;
 	}
