@@ -5,7 +5,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Security;
 using System.Threading;
 using System.Diagnostics;
-using b;
+using CrtImplementationDetails;
 using ModuleSupport;
 using ASAM.HILAPI.Implementation;
 
@@ -899,7 +899,7 @@ internal partial class Module1
 
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	[SecuritySafeCritical]
@@ -912,7 +912,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static int DoNothing(void* cookie)
 	{
-		GC.KeepAlive((object)int.MaxValue);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 
@@ -920,7 +920,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsInitialization()
 	{
-		return (anq() && !Module1.aak) || (anr() && !Module1.aam && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
+		return (DefaultDomainHasPerProcess() && !Module1.DefaultDomainInitializedPerProcess) || (DefaultDomainHasNative() && !Module1.DefaultDomainInitializedNative && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	internal static void ResetInitialized()
@@ -959,17 +959,17 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* t)
+	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* languageSupport)
 	{
-		AssignRoot(&t->aal, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		ant();
+		AssignRoot(&languageSupport->ErrorMessage, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		DefaultDomainInitialize();
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void InitializeUninitializer(LanguageSupport* t)
+	internal unsafe static void InitializeUninitializer(LanguageSupport* languageSupport)
 	{
-		AssignRoot(&t->aal, "The C++ module failed to load during registration for the unload events.\n");
+		AssignRoot(&languageSupport->ErrorMessage, "The C++ module failed to load during registration for the unload events.\n");
 		EventHandler value = new EventHandler(DomainUnload);
 		ModuleUninitializer._ModuleUninitializer.AddHandler(value);
 	}
@@ -984,14 +984,14 @@ internal partial class Module1
 	internal unsafe static int UninitializeDefaultDomainCallback(void* cookie)
 	{
 		_exit_callback();
-		Module1.aak = false;
-		if (Module1.aaq)
+		Module1.DefaultDomainInitializedPerProcess = false;
+		if (Module1.DefaultDomainNativeStartupEntered)
 		{
 			_cexit();
 			Module1.__native_startup_state = __enative_startup_state.__uninitialized;
-			Module1.aaq = false;
+			Module1.DefaultDomainNativeStartupEntered = false;
 		}
-		Module1.aam = false;
+		Module1.DefaultDomainInitializedNative = false;
 		return 0;
 	}
 
@@ -1002,11 +1002,11 @@ internal partial class Module1
 	{
 		if (Module1.Initialized != 0 && 0 == Interlocked.Exchange(ref Module1.Uninitialized, 1))
 		{
-			bool num = 0 == Interlocked.Decrement(ref Module1.aan);
+			bool lastDomain = 0 == Interlocked.Decrement(ref Module1.DomainCount);
 			_app_exit_callback();
-			if (num)
+			if (lastDomain)
 			{
-				aok();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -1014,15 +1014,15 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void Cleanup(LanguageSupport* t, Exception innerException)
+	internal unsafe static void Cleanup(LanguageSupport* languageSupport, Exception innerException)
 	{
 		try
 		{
-			bool num = 0 == Interlocked.Decrement(ref Module1.aan);
+			bool lastDomain = 0 == Interlocked.Decrement(ref Module1.DomainCount);
 			UninitializeAppDomain();
-			if (num)
+			if (lastDomain)
 			{
-				aok();
+				UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception ex)
@@ -1036,90 +1036,90 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* t)
+	internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* languageSupport)
 	{
-		ConstructRoot(&t->aal);
-		return t;
+		ConstructRoot(&languageSupport->ErrorMessage);
+		return languageSupport;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void DestructLanguageSupport(LanguageSupport* t)
+	internal unsafe static void DestructLanguageSupport(LanguageSupport* languageSupport)
 	{
-		DestructRoot(&t->aal);
+		DestructRoot(&languageSupport->ErrorMessage);
 	}
 
 	[SecurityCritical]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal unsafe static void InitializeLanguageSupport(LanguageSupport* t)
+	internal unsafe static void InitializeLanguageSupport(LanguageSupport* languageSupport)
 	{
-		bool flag = false;
+		bool domainCounted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			AssignRoot(&t->aal, "The C++ module failed to load.\n");
+			AssignRoot(&languageSupport->ErrorMessage, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 			}
 			finally
 			{
-				Interlocked.Increment(ref Module1.aan);
-				flag = true;
+				Interlocked.Increment(ref Module1.DomainCount);
+				domainCounted = true;
 			}
-			aoh(t);
+			InitializeLanguageSupportCore(languageSupport);
 		}
 		catch (Exception ex)
 		{
-			if (flag)
+			if (domainCounted)
 			{
-				Cleanup(t, ex);
+				Cleanup(languageSupport, ex);
 			}
-			throw new ModuleLoadException(GetRoot(&t->aal), ex);
+			throw new ModuleLoadException(GetRoot(&languageSupport->ErrorMessage), ex);
 		}
 		catch
 		{
-			if (flag)
+			if (domainCounted)
 			{
-				Cleanup(t, null);
+				Cleanup(languageSupport, null);
 			}
-			throw new ModuleLoadException(GetRoot(&t->aal), null);
+			throw new ModuleLoadException(GetRoot(&languageSupport->ErrorMessage), null);
 		}
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static cn* ConstructRoot(cn* t)
+	internal unsafe static GcRoot* ConstructRoot(GcRoot* root)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
-		*(int*)t = value.ToInt32();
-		return t;
+		*(int*)root = value.ToInt32();
+		return root;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void DestructRoot(cn* t)
+	internal unsafe static void DestructRoot(GcRoot* root)
 	{
-		IntPtr value = new IntPtr(*(int*)t);
+		IntPtr value = new IntPtr(*(int*)root);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
-		*(int*)t = 0;
+		*(int*)root = 0;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static cn* AssignRoot(cn* t, string message)
+	internal unsafe static GcRoot* AssignRoot(GcRoot* root, string message)
 	{
-		IntPtr value = new IntPtr(*(int*)t);
+		IntPtr value = new IntPtr(*(int*)root);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = message;
-		return t;
+		return root;
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string GetRoot(cn* t)
+	internal unsafe static string GetRoot(GcRoot* root)
 	{
-		IntPtr value = new IntPtr(*(int*)t);
+		IntPtr value = new IntPtr(*(int*)root);
 		GCHandle gCHandle = (GCHandle)value;
 		return (string)gCHandle.Target;
 	}
@@ -1131,7 +1131,7 @@ internal partial class Module1
 		if (Module1.LockHandle != null)
 		{
 			IntPtr value = new IntPtr(Module1.LockHandle);
-			return (ValueType)GCHandle.FromIntPtr(value);
+			return GCHandle.FromIntPtr(value);
 		}
 		return null;
 	}
@@ -1141,7 +1141,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		return aow() != null;
+		return GetLock() != null;
 	}
 
 	[SecurityCritical]
@@ -1151,7 +1151,7 @@ internal partial class Module1
 		if (!IsLockInitialized())
 		{
 			Module1.LockHandle = null;
-			aov(new object());
+			SetLock(new object());
 			Module1.LockRefCount = 0;
 		}
 		Module1.LockRefCount++;
@@ -1173,7 +1173,7 @@ internal partial class Module1
 		Module1.LockRefCount--;
 		if (Module1.LockRefCount == 0)
 		{
-			aox();
+			DestructLock();
 		}
 	}
 
@@ -1181,14 +1181,13 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (ConstructLock() == flag)
+		if (ConstructLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.aav = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
-			Module1.aaw = Module1.aav;
-			Module1.aau = 32u;
+			Module1.__onexitbegin_m = EncodePointer(intPtr.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -1198,11 +1197,10 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (ConstructLock() == flag)
+		if (ConstructLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			Module1.__onexitbegin_app_domain = EncodePointer(intPtr.ToPointer());
 			Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
 			Module1.__exit_list_size_app_domain = 32u;
 		}
