@@ -244,39 +244,39 @@ namespace torneTec.PlatformObjects
         Int32 CompareDialogFormat(IOffSimRawMessage message)
         {
             Int32 iDialogFlags = 0;
-            if (message.DialogFormat == (DialogFormat)0)
+            if (message.DialogFormat == DialogFormat.None)
             {
                 iDialogFlags = 0;
             }
-            else if ((DialogFormat)7 == message.DialogFormat)
+            else if (DialogFormat.OkDontShowAgain == message.DialogFormat)
             {
                 iDialogFlags = 7;
             }
-            else if ((DialogFormat)8 == message.DialogFormat)
+            else if (DialogFormat.YesNoDontShowAgain == message.DialogFormat)
             {
                 iDialogFlags = 8;
             }
-            else if ((DialogFormat)1 == message.DialogFormat)
+            else if (DialogFormat.Ok == message.DialogFormat)
             {
                 iDialogFlags = 1;
             }
-            else if ((DialogFormat)2 == message.DialogFormat)
+            else if (DialogFormat.OkCancel == message.DialogFormat)
             {
                 iDialogFlags = 2;
             }
-            else if ((DialogFormat)3 == message.DialogFormat)
+            else if (DialogFormat.YesNo == message.DialogFormat)
             {
                 iDialogFlags = 3;
             }
-            else if ((DialogFormat)4 == message.DialogFormat)
+            else if (DialogFormat.YesNoCancel == message.DialogFormat)
             {
                 iDialogFlags = 4;
             }
-            else if ((DialogFormat)5 == message.DialogFormat)
+            else if (DialogFormat.RetryCancel == message.DialogFormat)
             {
                 iDialogFlags = 5;
             }
-            else if ((DialogFormat)6 == message.DialogFormat)
+            else if (DialogFormat.AbortRetryIgnore == message.DialogFormat)
             {
                 iDialogFlags = 6;
             }
@@ -289,31 +289,31 @@ namespace torneTec.PlatformObjects
         {
             Int32 iSeverityFlag = 0;
 
-            if (message.Severity == (Severity)3)
+            if (message.Severity == Severity.Question)
             {
                 iSeverityFlag = 3;
             }
-            else if (message.Severity == (Severity)1)
+            else if (message.Severity == Severity.Warning)
             {
                 iSeverityFlag = 1;
             }
-            else if (message.Severity == (Severity)6)
+            else if (message.Severity == Severity.Debug)
             {
                 iSeverityFlag = 6;
             }
-            else if (message.Severity == (Severity)4)
+            else if (message.Severity == Severity.Advice)
             {
                 iSeverityFlag = 4;
             }
-            else if (message.Severity == (Severity)5)
+            else if (message.Severity == Severity.Fatal)
             {
                 iSeverityFlag = 5;
             }
-            else if (message.Severity == (Severity)0)
+            else if (message.Severity == Severity.Info)
             {
                 iSeverityFlag = 0;
             }
-            else if (message.Severity == (Severity)2)
+            else if (message.Severity == Severity.Error)
             {
                 iSeverityFlag = 2;
             }
