@@ -105,6 +105,29 @@ namespace DSOffSimPlatform.Tests
         }
 
         [Fact]
+        public void ADisconnectedPlatformNoLongerFollowsTheSimulation()
+        {
+            DSOffSimSystemSettings settings = m_platform.OffSimSystemSettings;
+            Connect();
+            m_automation.LoadRealtimeApplication(m_osa);
+            m_automation.Disconnect();
+            ISimulation simulation = new VeosAccess().SimulatorKernel.Simulation;
+            bool started = false;
+            Action onStarted = () => started = true;
+            simulation.SimulationStarted += onStarted;
+            try
+            {
+                simulation.Start();
+                WaitFor(() => started);
+                Assert.True(settings.SimulationSettingsEditable);
+            }
+            finally
+            {
+                simulation.SimulationStarted -= onStarted;
+            }
+        }
+
+        [Fact]
         public void SimulatorMessagesAreSubmittedToTheHostsMessageWrapper()
         {
             string missing = Path.Combine(m_folder, "missing.osa");
@@ -226,6 +249,9 @@ namespace DSOffSimPlatform.Tests
             Assert.True(controller.SupportsConnectionType(InterfaceConnectionType.Physical));
             Assert.False(controller.SupportsConnectionType(InterfaceConnectionType.LoopBack));
             Assert.Throws<ArgumentException>(() => controller.SupportsConnectionType(InterfaceConnectionType.diConnection_type_network));
+
+            m_automation.Assignment.Mode = AssignmentMode.DirectAssignment;
+            Assert.Equal(AssignmentMode.DirectAssignment, m_automation.Assignment.Mode);
         }
 
         [Fact]
@@ -248,6 +274,20 @@ namespace DSOffSimPlatform.Tests
             Assert.Equal(new[] { m_platform, driver }, m_host.PlatformObjectManager.Platforms);
             Assert.True(m_host.PlatformObjectManager.PlatformRegisterInfoServer.RecentHardware.GetItems(new[] { PlatformType.RTHWDriverProxy }, true).Single().Active);
             Assert.Null(seeker.ActivatePlatform(local));
+        }
+
+        [Fact]
+        public void SeekerAssignmentNamesANewDriverApartFromTheRecentHardware()
+        {
+            var seeker = new DSOffSimPlatformSeeker(PlatformType.RTHWDriverProxy, "VEOS", m_host.PlatformObjectManager, "seeker");
+            seeker.Create(m_host, null);
+            var recentHardware = m_host.PlatformObjectManager.PlatformRegisterInfoServer.RecentHardware;
+            recentHardware.Add(new PlatformRegisterInfo { IPAddress = "127.0.0.2", Name = "RTHWDriverProxy_1", PlatformType = "RTHWDriverProxy" }, false);
+            m_platform.AssignmentInfo = new AssignmentInfo { NetClient = "127.0.0.1", Mode = AssignmentMode.diAssignmentMode_Target };
+
+            Assert.Same(m_platform, seeker.ApplyPlatformAssignment(null, m_platform));
+
+            Assert.Equal(new[] { "RTHWDriverProxy_1", "RTHWDriverProxy_2" }, recentHardware.GetItems(new[] { PlatformType.RTHWDriverProxy, PlatformType.DSOffSim }, false).Select(info => info.Name));
         }
 
         [Fact]
@@ -295,8 +335,29 @@ namespace DSOffSimPlatform.Tests
 
             Assert.Equal(new[] { "OfflineSimulation" }, platformChanges);
             Assert.Equal("Model", m_platform.OfflineSimulation);
-            Assert.Equal(new[] { "SimulationDuration", "SimulationDurationSetting" }, settingChanges);
+            Assert.Equal(new[] { "SimulationStopTime" }, settingChanges);
             Assert.Equal("10", m_platform.OffSimSystemSettings.SimulationStopTime);
+
+            settingChanges.Clear();
+            m_platform.OffSimSystemSettings.SimulationSettingsEditable = false;
+            Assert.Equal(new[] { "SingleStepTime", "RealtimeAccelerationFactor", "SimulationStopTime", "BreakAtTime" }, settingChanges);
+
+            var identification = (DSOffSimIdentificationInformation)m_automation.Identification;
+            var identificationChanges = new List<string>();
+            identification.PropertyChanged += (sender, e) => identificationChanges.Add(e.PropertyName);
+            identification.UpdateGUI();
+            Assert.Equal(new[] { "BoardName", "BoardType", "IPAddress", "Identifier", "MACAddress" }, identificationChanges);
+        }
+
+        [Fact]
+        public void SystemSettingsReadABooleanDevicePropertyAsItIs()
+        {
+            m_platform.SetDevicePropertyValue("Flag", true);
+            MethodInfo read = typeof(DSOffSimSystemSettings).GetMethod("GetPropertyValueFromDevice", BindingFlags.Instance | BindingFlags.NonPublic);
+            object[] arguments = { "Flag", null };
+
+            Assert.True((bool)read.Invoke(m_platform.OffSimSystemSettings, arguments));
+            Assert.Equal(true, arguments[1]);
         }
 
         [Fact]

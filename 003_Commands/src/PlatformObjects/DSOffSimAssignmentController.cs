@@ -13,6 +13,7 @@ namespace torneTec.PlatformObjects
   public class DSOffSimAssignmentController : AssignmentControllerBase
   {
     private DSOffSimPlatform m_DSOffsimPlatform;
+    private AssignmentMode m_AssignmentMode = AssignmentMode.DeviceSnapshot;
 
     public DSOffSimAssignmentController( DSOffSimPlatform device ) : base( device )
     {
@@ -24,11 +25,11 @@ namespace torneTec.PlatformObjects
     {
       get
       {
-        return AssignmentMode.DeviceSnapshot;
+        return m_AssignmentMode;
       }
       set
       {
-        //Do nothing
+        m_AssignmentMode = value;
       }
     }
 

@@ -52,7 +52,8 @@ namespace torneTec.PlatformObjects
                     PropertyChanged(this, new PropertyChangedEventArgs("BoardName"));
                     PropertyChanged(this, new PropertyChangedEventArgs("BoardType"));
                     PropertyChanged(this, new PropertyChangedEventArgs("IPAddress"));
-                    PropertyChanged(this, new PropertyChangedEventArgs("SerialNumber"));
+                    PropertyChanged(this, new PropertyChangedEventArgs("Identifier"));
+                    PropertyChanged(this, new PropertyChangedEventArgs("MACAddress"));
                 }
             }
             catch (Exception)

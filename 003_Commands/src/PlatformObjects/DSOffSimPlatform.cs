@@ -453,8 +453,7 @@ namespace torneTec.PlatformObjects
                 case "SimulationStopTime":
                     if (m_systemSettings != null)
                     {
-                        m_systemSettings.UpdateGridProperty("SimulationDuration");
-                        m_systemSettings.UpdateGridProperty("SimulationDurationSetting");
+                        m_systemSettings.UpdateGridProperty("SimulationStopTime");
                     }
                     break;
                 case "SimulationBreakTime":
@@ -792,8 +791,24 @@ namespace torneTec.PlatformObjects
         public int OnPlatformDisconnected()
         {
            
+            //Hook off ISimulation
+            ISimulation OffSim = m_offsim.SimulatorKernel.Simulation;
+            if (OffSim != null)
+            {
+                OffSim.SimulationCompleted -= new torneTec.Veos.Common.Components.VeosAccess.SimulationCompletedDelegate(sim_SimulationCompleted);
+                OffSim.SimulationDownloaded -= new System.Action(sim_SimulationInitialized);
+
+                OffSim.SimulationPaused -= new System.Action(sim_SimulationPaused);
+                OffSim.SimulationResumedFromPause -= new System.Action(sim_SimulationResumedFromPause);
+                OffSim.SimulationStarted -= new System.Action(sim_SimulationStarted);
+                OffSim.SimulationReseted -= new System.Action(sim_SimulationReseted);
+            }
+
             //Hook off ISimulatorKernel
             m_offsim.SimulatorKernel.MessageOccurred -= new SubmitMessageEventHandler(sim_MessageOccurred);
+
+            //Connection Lost
+            m_offsim.ConnectionLost -= new System.Action(sim_ConnectionLost);
 
             // Fire the appropriate event
             Int32 hr = 0;

@@ -53,6 +53,7 @@ namespace torneTec.PlatformObjects
         public IPlatformObject ApplyPlatformAssignment(object stream, IPlatformObject platform)
         {
             IPlatformObject result = null;
+            IPlatformObject createdDriver = null;
 
             IPlatformObjectManager2 POM = this.m_FeatureManager.GetPlatformObjectAccess() as IPlatformObjectManager2;
 
@@ -86,7 +87,7 @@ namespace torneTec.PlatformObjects
                             string ipAddress = string.Empty;
                             IPlatformRegister reg = po as IPlatformRegister;
                             if (reg != null)
-                                ipAddress = reg.RegisterInfo.IPAddress;
+                                ipAddress = reg.RegisterInfo?.IPAddress;
 
                             return
                               po.ProvidedPlatformType == PlatformType.RTHWDriverProxy &&
@@ -101,6 +102,7 @@ namespace torneTec.PlatformObjects
 
                             bool regInfoValid = false;
                             List<string> names = new List<string>();
+                            POM.PlatformRegisterInfoServer.RecentHardware.GetItems(new[] { PlatformType.RTHWDriverProxy }, false).ToList().ForEach(ri => { names.Add(ri.Name); });
                             if (string.IsNullOrEmpty(regInfo.Name))
                             {
 
@@ -110,6 +112,7 @@ namespace torneTec.PlatformObjects
 
 
                             driver = (POM as IPlatformObjectAccessInternal).CreateNamedPlatform(PlatformType.RTHWDriverProxy, null, regInfo.Name);
+                            createdDriver = driver;
 
                             IPlatformRegister driverRegister = driver as IPlatformRegister;
                             if (driverRegister != null)
@@ -153,6 +156,11 @@ namespace torneTec.PlatformObjects
             }
             catch (Exception)
             {
+                if (createdDriver != null && POM.FindPlatform(PlatformObjectType.Platform, po => po == createdDriver) != null)
+                {
+                    POM.DestroyPlatform(createdDriver.PoName);
+                }
+                throw;
             }
             return result;
         }
@@ -231,7 +239,7 @@ namespace torneTec.PlatformObjects
                         string ipAddress = string.Empty;
                         IPlatformRegister reg = po as IPlatformRegister;
                         if (reg != null)
-                            ipAddress = reg.RegisterInfo.IPAddress;
+                            ipAddress = reg.RegisterInfo?.IPAddress;
 
                         return
                           po.ProvidedPlatformType == PlatformType.RTHWDriverProxy && string.Equals("127.0.0.1", ipAddress);
@@ -355,7 +363,7 @@ namespace torneTec.PlatformObjects
                              bool result = false;
                              IPlatformRegister reg = po as IPlatformRegister;
                              if (reg != null)
-                                 result = reg.RegisterInfo.IPAddress == regInfo.IPAddress;
+                                 result = reg.RegisterInfo?.IPAddress == regInfo.IPAddress;
                              return result;
                          }) : null;
 
@@ -430,8 +438,7 @@ namespace torneTec.PlatformObjects
         {
             if (STAInvokerAccess.STAInvoker.InvokeRequired)
             {
-                STAInvokerAccess.STAInvoker.Call<IPlatformObject, IPlatformRegisterInfo>(ActivatePlatform, platformRegInfos);
-                return null;
+                return STAInvokerAccess.STAInvoker.Call<IPlatformObject, IPlatformRegisterInfo>(ActivatePlatform, platformRegInfos);
 
             }
 
@@ -449,7 +456,7 @@ namespace torneTec.PlatformObjects
                          bool result = false;
                          IPlatformRegister reg = po as IPlatformRegister;
                          if (reg != null)
-                             result = reg.RegisterInfo.IPAddress == platformRegInfos.IPAddress;
+                             result = reg.RegisterInfo?.IPAddress == platformRegInfos.IPAddress;
                          return result;
                      }) : null;
 

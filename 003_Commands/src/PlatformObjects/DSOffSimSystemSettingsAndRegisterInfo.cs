@@ -284,11 +284,11 @@ namespace torneTec.PlatformObjects
 
                     if (iPropValue.GetType() == typeof(Boolean))
                     {
-                        if (-1 == (int)iPropValue)
+                        if (-1 == Convert.ToInt32(iPropValue))
                         {
                             iPropValue = true;
                         }
-                        else if (0 == (int)iPropValue)
+                        else if (0 == Convert.ToInt32(iPropValue))
                         {
                             iPropValue = false;
                         }
@@ -327,8 +327,7 @@ namespace torneTec.PlatformObjects
                 this.simSettingsEditable = value;
                 UpdateGridProperty("SingleStepTime");
                 UpdateGridProperty("RealtimeAccelerationFactor");
-                UpdateGridProperty("SimulationDuration");
-                UpdateGridProperty("SimulationDurationSetting");
+                UpdateGridProperty("SimulationStopTime");
                 UpdateGridProperty("BreakAtTime");
             }
         }
