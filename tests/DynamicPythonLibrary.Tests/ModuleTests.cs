@@ -36,6 +36,7 @@ namespace DynamicPythonLibrary.Tests
             Assert.IsType<Hidden>(factory.CreateObject(typeof(Hidden), 1));
             Assert.Throws<MissingMethodException>(() => factory.CreateObject(typeof(Hidden), 0));
             Assert.Equal("dict D", ((Created)factory.CreateObject(type, new Dictionary<string, string> { { "Name", "D" } })).Constructor);
+            Assert.Null(factory.CreateObject(factory.GetClassType(path, "NotThere")));
         }
 
         // Loads the module in its own domain as Python's process would, then unloads it.

@@ -1,5 +1,7 @@
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
+using ASAM.HILAPI.Implementation;
 using ASAM.HILAPI.Interfaces.Common.Capturing;
 using ASAM.HILAPI.Interfaces.Common.Enum;
 using ASAM.HILAPI.Interfaces.Common.Signal.Enum;
@@ -93,6 +95,16 @@ namespace DynamicPythonLibrary.Tests
                 return dict;
             });
             Assert.Equal("{'Code': 12, 'CodeDescription': 'Wert \u00e4'}", repr);
+        }
+
+        [Fact]
+        public void ExceptionCodesAreFormattedInHex()
+        {
+            MethodInfo format = typeof(RenbelixExceptionHandler).GetMethod("GetFormattedErr", BindingFlags.Static | BindingFlags.NonPublic);
+
+            string text = (string)format.Invoke(null, new object[] { new HILAPIException(26, "Timeout", 255, "Late") });
+
+            Assert.Equal("\nCode:\t\t\t\t0x1A\nCodeDescription:\t\tTimeout\nVendorCode:\t\t\t0xFF\nVendorCodeDescription:\t\tLate", text);
         }
 
         [Fact]

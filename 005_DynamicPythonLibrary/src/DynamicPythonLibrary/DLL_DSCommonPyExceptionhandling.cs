@@ -31,7 +31,7 @@ internal class RenbelixExceptionHandler
         string strMessageText = "";
         if (null != iHilEx)
         {
-            strMessageText = string.Format("\nCode:\t\t\t\t0x{0}\nCodeDescription:\t\t{1}\nVendorCode:\t\t\t0x{2}\nVendorCodeDescription:\t\t{3}", iHilEx.Code, iHilEx.CodeDescription, iHilEx.VendorCode, iHilEx.VendorCodeDescription);
+            strMessageText = string.Format("\nCode:\t\t\t\t0x{0:X}\nCodeDescription:\t\t{1}\nVendorCode:\t\t\t0x{2:X}\nVendorCodeDescription:\t\t{3}", iHilEx.Code, iHilEx.CodeDescription, iHilEx.VendorCode, iHilEx.VendorCodeDescription);
         }
         return strMessageText;
     }

@@ -52,6 +52,7 @@ internal class RenbelixHilApiClassFactory
 
     public object CreateObject(Type tyClassType, object[] args)
     {
+        m_obCreatedObj = null;
         if (tyClassType != null)
         {
             m_obCreatedObj = Activator.CreateInstance(tyClassType, args);
@@ -61,6 +62,7 @@ internal class RenbelixHilApiClassFactory
 
     public object CreateObject(Type tyClassType, double dVal)
     {
+        m_obCreatedObj = null;
         if (tyClassType != null)
         {
            m_obCreatedObj = Activator.CreateInstance(tyClassType, dVal!=0d);
@@ -70,6 +72,7 @@ internal class RenbelixHilApiClassFactory
 
     public object CreateObject(Type tyClassType, Dictionary<string, string> dictDef)
     {
+        m_obCreatedObj = null;
         if (tyClassType != null)
         {
             m_obCreatedObj = Activator.CreateInstance(tyClassType, dictDef);
@@ -79,6 +82,7 @@ internal class RenbelixHilApiClassFactory
 
     public object CreateObject(Type tyClassType)
     {
+        m_obCreatedObj = null;
         if (tyClassType != null)
         {
             m_obCreatedObj = Activator.CreateInstance(tyClassType);
