@@ -75,6 +75,10 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
                             }
                             catch (Exception )
                             {
+                                if (SimulatorKernelService != null)
+                                {
+                                    SimulatorKernelService.Close();
+                                }
                                 return false;
                             }
                         }
@@ -157,9 +161,10 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
             };
 
             System.Net.IPHostEntry hostEntry = System.Net.Dns.GetHostEntry(currentClientInfo.HostName);
-            if (hostEntry != null && hostEntry.AddressList.Length > 0)
+            System.Net.IPAddress hostAddress = hostEntry != null ? Array.Find(hostEntry.AddressList, address => address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork) : null;
+            if (hostAddress != null)
             {
-                byte[] ipv4Address = hostEntry.AddressList[0].GetAddressBytes();
+                byte[] ipv4Address = hostAddress.GetAddressBytes();
                 for (int i = 0; i < 4; i++)
                 {
                     currentClientInfo.NetworkId[i] = ipv4Address[i];
@@ -173,7 +178,7 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
                     byte[] address = adapter.GetPhysicalAddress().GetAddressBytes();
                     if (address.Length != 6)
                     {
-                        break;
+                        continue;
                     }
                     currentClientInfo.HostId[0] = (uint)(address[0] << 24 | address[1] << 16 | address[2] << 8 | address[3]);
                     currentClientInfo.HostId[1] = (uint)(address[4] << 24 | address[5] << 16);

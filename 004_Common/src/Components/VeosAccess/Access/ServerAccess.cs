@@ -133,10 +133,20 @@ namespace torneTec.Veos.Common.Components.VeosAccess.Access
             bool success = false;
             foreach (var process in processes)
             {
-                var foundPath = Path.GetFullPath(process.Modules[0].FileName);
-                if (string.Compare(foundPath, processFullPath, StringComparison.InvariantCultureIgnoreCase) == 0)
+                using (process)
                 {
-                    success = true;
+                    try
+                    {
+                        var foundPath = Path.GetFullPath(process.Modules[0].FileName);
+                        if (string.Compare(foundPath, processFullPath, StringComparison.InvariantCultureIgnoreCase) == 0)
+                        {
+                            success = true;
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // its modules cannot be read (another user or bitness): it is not this server
+                    }
                 }
             }
 
